@@ -1,0 +1,208 @@
+namespace ValvoNia.Instrumentation.Standard
+{
+  using System.Drawing;
+  using System.ComponentModel;
+  using System.ComponentModel.Design;
+
+  using ValvoNia.Interfaces;
+  using ValvoNia.Types;
+  using ValvoNia.Classes;
+  using ValvoNia.Design;
+  using ValvoNia.Delegates;
+
+  /// <summary>
+  /// Read-only display of one whole-number value held as a long. It mirrors DisplayDouble except
+  /// for the value type and formatter.
+  /// </summary>
+  [ToolboxBitmap(typeof(ToolboxBitmaps.Access), "DisplayInteger.bmp")]
+  [Designer(typeof(DisplayIntegerDesigner))]
+  [DefaultEvent("ValueChanged")]
+  [Description("Display Integer")]
+  [DesignerCategory("code")]
+  public class DisplayInteger : ControlBase
+  {
+    private ValvoNia.Classes.ValueLong m_Value;
+    private ValvoNia.Classes.TextFormatInteger m_TextFormatting;
+    private ValvoNia.Classes.TextLayoutFull m_TextLayout;
+
+    protected override string GetPlugInTitle()
+    {
+      return "Display Integer";
+    }
+    protected override string GetPlugInClassName()
+    {
+      return "ValvoNia.Design.DisplayIntegerEditorPlugIn";
+    }
+
+    [Category("ValvoNia")]
+    public event ValueLongEventHandler ValueChanged;
+    [Category("ValvoNia")]
+    public event ValueLongEventHandler ValueBeforeChange;
+
+    public DisplayInteger()
+    {
+      // Validation runs before DoCreate, so no child object is built for an unlicensed instance.
+      m_License = LicenseManager.Validate(typeof(DisplayInteger), this);
+      DoCreate();
+    }
+    ~DisplayInteger()
+    {
+      Dispose();
+    }
+    protected override void CreateObjects()
+    {
+      m_Value = new ValvoNia.Classes.ValueLong();
+      // Each child is registered with AddSubClass right after it is built, before any handler or
+      // default touches it.
+      this.AddSubClass(Value);
+      m_TextFormatting = new TextFormatInteger();
+      this.AddSubClass(TextFormatting);
+      m_TextLayout = new TextLayoutFull();
+      this.AddSubClass(TextLayout);
+      // Handlers are attached only after all children exist, so the Changing and Changed events
+      // reach this control.
+      Value.Changing += new ValueLongEventHandler(OnValueBeforeChange);
+      Value.Changed += new ValueLongEventHandler(OnValueChanged);
+    }
+    protected override void SetDefaults()
+    {
+      // Base defaults come first; the settings below override the shared ones for this control.
+      base.SetDefaults();
+      BackColor = Color.Black;
+      ForeColor = Color.Aqua;
+      Border.Style = BorderStyleControl.FlatBorder3D;
+      TextLayout.Trimming = StringTrimming.None;
+      TextLayout.LineLimit = false;
+      TextLayout.MeasureTrailingSpaces = false;
+      TextLayout.NoWrap = false;
+      TextLayout.NoClip = false;
+      TextLayout.AlignmentHorizontal.Style = StringAlignment.Center;
+      TextLayout.AlignmentHorizontal.Margin = 0.5;
+      TextLayout.AlignmentVertical.Style = StringAlignment.Center;
+      TextLayout.AlignmentVertical.Margin = 0.5;
+      TextFormatting.Style = TextFormatIntegerStyle.Normal;
+      // A FixedLength of 0 is the default for the integer formatter.
+      TextFormatting.FixedLength = 0;
+    }
+    protected override Size GetDefaultSize()
+    {
+      return new Size(100, 20);
+    }
+    /// <summary>
+    /// Only the height is derived. The width returned is 0. A sample "0" in the current Font is
+    /// measured, plus 4 pixels of padding; a glyph 16 high gives a height of 20.
+    /// </summary>
+    protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
+    {
+      Graphics g = this.CreateGraphics();
+      ValvoNia.Classes.GraphicsAPI gapi = new ValvoNia.Classes.GraphicsAPI(g);
+      Size size = gapi.MeasureString("0", Font, true);
+      // The Graphics from CreateGraphics is disposed here once measuring is done.
+      g.Dispose();
+      return new Size(0, size.Height+4);
+    }
+    protected override void PropertyChangedHook(object sender, string propertyName)
+    {
+      // Only a Font change on the control itself re-runs auto-sizing. Changes raised by child
+      // objects pass straight to the base hook.
+      if (sender == this && propertyName == "Font")
+      {
+        DoAutoSize();
+      }
+      base.PropertyChangedHook(sender, propertyName);
+    }
+
+    private bool ShouldSerializeValue()
+    {
+      return Value.ShouldSerialize();
+    }
+    private void ResetValue()
+    {
+      Value.ResetToDefault();
+    }
+    [Description("")]
+    [Category("ValvoNia")]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    [RefreshProperties(RefreshProperties.All)]
+    public ValvoNia.Classes.ValueLong Value
+    {
+      get { return m_Value; }
+      // Only the number is copied across; the control keeps its own ValueLong, so the Changing and
+      // Changed handlers stay attached.
+      set { m_Value.AsLong = value.AsLong; }
+    }
+    /// <summary>
+    /// Plain long for data binding. It is hidden from designer serialization, because Value already
+    /// persists the same number.
+    /// </summary>
+    [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
+    [Description("")]
+    [Category("ValvoNia")]
+    public long ValueDataBind
+    {
+      get { return Value.AsLong; }
+      set { Value.AsLong = value; }
+    }
+
+    private bool ShouldSerializeTextFormatting()
+    {
+      return TextFormatting.ShouldSerialize();
+    }
+    private void ResetTextFormatting()
+    {
+      TextFormatting.ResetToDefault();
+    }
+    [Category("ValvoNia")]
+    [Description("Text Format properties")]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    [RefreshProperties(RefreshProperties.All)]
+    public ValvoNia.Classes.TextFormatInteger TextFormatting
+    {
+      get { return m_TextFormatting; }
+    }
+
+    private bool ShouldSerializeTextLayout()
+    {
+      return TextLayout.ShouldSerialize();
+    }
+    private void ResetTextLayout()
+    {
+      TextLayout.ResetToDefault();
+    }
+    [Category("ValvoNia")]
+    [Description("Text Alignment properties")]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    [RefreshProperties(RefreshProperties.All)]
+    public ValvoNia.Classes.TextLayoutFull TextLayout
+    {
+      get { return m_TextLayout; }
+    }
+
+    /// <summary>
+    /// Re-raises the child's event with this control as the sender. The event args pass through
+    /// unchanged.
+    /// </summary>
+    private void OnValueChanged(object sender, ValueLongEventArgs e)
+    {
+      if (ValueChanged != null)
+      {
+        ValueChanged(this, e);
+      }
+    }
+    private void OnValueBeforeChange(object sender, ValueLongEventArgs e)
+    {
+      if (ValueBeforeChange != null)
+      {
+        ValueBeforeChange(this, e);
+      }
+    }
+
+    protected override void DoPaint(PaintArgs p)
+    {
+      string s;
+      // The text is rebuilt from the current value on every paint.
+      s = TextFormatting.GetText(m_Value.AsLong);
+      TextLayout.Draw(p.Graphics, Font, new SolidBrush(ForeColor), s, p.DrawRectangle);
+    }
+  }
+}
