@@ -1,0 +1,42 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MAESTROrmanager
+{
+	/// <summary>
+	/// The main form: a cut-away level and an equipment picture beside it.
+	/// </summary>
+	internal class MainForm : Form
+	{
+		/// <summary>
+		/// Creates the form and its controls.
+		/// </summary>
+		public MainForm()
+		{
+			Text = "MAESTROrmanager";
+			ClientSize = new Size(900, 650);
+
+			var level = new CutAwayControl.CutAwayControl
+			{
+				Location = new Point(20, 20),
+				Size = new Size(120, 200),
+				Color = Color.SteelBlue,
+				ForeColor = Color.White,
+				Position = 60,
+				Value = "60 %"
+			};
+
+			var picture = new PictureBox
+			{
+				Location = new Point(160, 20),
+				Size = new Size(200, 200),
+				BorderStyle = BorderStyle.FixedSingle,
+				SizeMode = PictureBoxSizeMode.Zoom,
+				Image = Properties.Resources.tee
+			};
+
+			Controls.Add(level);
+			Controls.Add(picture);
+		}
+	}
+}
