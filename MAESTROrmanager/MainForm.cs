@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using ValvoNia.Instrumentation.Standard;
 
 namespace MAESTROrmanager
 {
@@ -35,8 +36,12 @@ namespace MAESTROrmanager
 				Image = Properties.Resources.tee
 			};
 
+			var displayString = new DisplayString { Location = new Point(380, 20), Size = new Size(150, 24) };
+			displayString.Value.AsString = "Tank 1";
+
 			Controls.Add(level);
 			Controls.Add(picture);
+			Controls.Add(displayString);
 		}
 	}
 }

@@ -1,0 +1,72 @@
+using System.ComponentModel;
+using ValvoNia.Delegates;
+
+namespace ValvoNia.Classes
+{
+	/// <summary>
+	/// A int value: each real change raises Changing, then Changed, and repaints the control.
+	/// </summary>
+	[Description("")]
+	public sealed class ValueInteger : ValueBase
+	{
+		int m_AsInteger;
+
+		/// <summary>
+		/// Raised before the value changes.
+		/// </summary>
+		public event ValueIntegerEventHandler Changing;
+
+		/// <summary>
+		/// Raised after the value changed.
+		/// </summary>
+		public event ValueIntegerEventHandler Changed;
+
+		public ValueInteger()
+		{
+			DoCreate();
+		}
+
+		bool ShouldSerializeAsInteger()
+		{
+			return PropertyShouldSerialize("AsInteger");
+		}
+
+		void ResetAsInteger()
+		{
+			PropertyReset("AsInteger");
+		}
+
+		/// <summary>
+		/// The value.
+		/// </summary>
+		[Description(""), RefreshProperties(RefreshProperties.All)]
+		public int AsInteger
+		{
+			get { return m_AsInteger; }
+			set
+			{
+				PropertyUpdateDefault("AsInteger", value);
+				if (!Equals(m_AsInteger, value))
+				{
+					ValueIntegerEventArgs e = new ValueIntegerEventArgs(m_AsInteger, value, UserUpdate);
+					if (Changing != null)
+						Changing(this, e);
+					m_AsInteger = value;
+					if (Changed != null)
+						Changed(this, e);
+					DoPropertyChange(this, "AsInteger");
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// The old and new value of a ValueInteger change.
+	/// </summary>
+	public class ValueIntegerEventArgs : ValueEventArgs<int>
+	{
+		public ValueIntegerEventArgs(int valueOld, int valueNew, bool userUpdate) : base(valueOld, valueNew, userUpdate)
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace ValvoNia.Types
+{
+	/// <summary>
+	/// Look of a bevel; Lowered and Sunken are one style.
+	/// </summary>
+	public enum BevelStyle
+	{
+		Raised,
+		Sunken,
+		Lowered = Sunken
+	}
+}
