@@ -39,9 +39,13 @@ namespace MAESTROrmanager
 			var displayString = new DisplayString { Location = new Point(380, 20), Size = new Size(150, 24) };
 			displayString.Value.AsString = "Tank 1";
 
+			var odometer = new Odometer { Location = new Point(650, 250), Size = new Size(140, 24) };
+			odometer.Value.AsDouble = 1234.56;
+
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
+			Controls.Add(odometer);
 		}
 	}
 }
