@@ -5,7 +5,7 @@ using ValvoNia.Instrumentation.Standard;
 namespace MAESTROrmanager
 {
 	/// <summary>
-	/// The main form: a cut-away level and an equipment picture beside it.
+	/// The main form: a cut-away level, an equipment picture and the ValvoNia displays, edit boxes and mode list.
 	/// </summary>
 	internal class MainForm : Form
 	{
@@ -39,9 +39,29 @@ namespace MAESTROrmanager
 			var displayString = new DisplayString { Location = new Point(380, 20), Size = new Size(150, 24) };
 			displayString.Value.AsString = "Tank 1";
 
+			var displayDouble = new DisplayDouble { Location = new Point(380, 50), Size = new Size(150, 24) };
+			displayDouble.TextFormatting.UnitsText = "bar";
+			displayDouble.Value.AsDouble = 2.4567;
+			var displayInteger = new DisplayInteger { Location = new Point(380, 80), Size = new Size(150, 24) };
+			displayInteger.Value.AsLong = 1234;
+			var editDouble = new EditDouble { Location = new Point(380, 110), Size = new Size(150, 24) };
+			editDouble.TextFormatting.UnitsText = "m3/h";
+			editDouble.Value.AsDouble = 12.5;
+			var editInteger = new EditInteger { Location = new Point(380, 140), Size = new Size(150, 24) };
+			editInteger.TextFormatting.Style = ValvoNia.Types.TextFormatIntegerStyle.Hexadecimal;
+			editInteger.Value.AsLong = 255;
+			var editString = new EditString { Location = new Point(380, 170), Size = new Size(150, 24) };
+			editString.Value.AsString = "Pump A";
+			var modeComboBox = new ModeComboBox { Location = new Point(380, 200), Size = new Size(150, 24) };
+			modeComboBox.Items.Add("Manual", 0);
+			modeComboBox.Items.Add("Automatic", 1);
+			modeComboBox.Items.Add("Off", 2);
+			modeComboBox.Value.AsDouble = 1;
+
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
+			Controls.AddRange(new Control[] { displayDouble, displayInteger, editDouble, editInteger, editString, modeComboBox });
 		}
 	}
 }
