@@ -5,7 +5,7 @@ using ValvoNia.Instrumentation.Standard;
 namespace MAESTROrmanager
 {
 	/// <summary>
-	/// The main form: a cut-away level, an equipment picture and the ValvoNia displays, edit boxes and mode list.
+	/// The main form: a cut-away level, an equipment picture and the ValvoNia instrument controls.
 	/// </summary>
 	internal class MainForm : Form
 	{
@@ -59,12 +59,24 @@ namespace MAESTROrmanager
 			modeComboBox.Items.Add("Automatic", 1);
 			modeComboBox.Items.Add("Off", 2);
 			modeComboBox.Value.AsDouble = 1;
+			var integer = new SevenSegmentInteger { Location = new Point(550, 20), Size = new Size(160, 40) };
+			integer.Value.AsLong = -1234;
+			var analog = new SevenSegmentAnalog { Location = new Point(720, 20), Size = new Size(160, 40) };
+			analog.Value.AsDouble = 12.34;
+			var binary = new SevenSegmentBinary { Location = new Point(550, 70), Size = new Size(160, 40) };
+			binary.Value.AsLong = 37;
+			var hexadecimal = new SevenSegmentHexadecimal { Location = new Point(720, 70), Size = new Size(160, 40) };
+			hexadecimal.Value.AsLong = 0xBEEF;
+			var clock = new SevenSegmentClock { Location = new Point(550, 120), Size = new Size(250, 40), AutoUpdate = true };
+			var character = new SevenSegmentCharacter { Location = new Point(820, 120), Size = new Size(40, 60) };
+			character.Value = ValvoNia.Types.Segment7Character.A;
 
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
 			Controls.Add(odometer);
 			Controls.AddRange(new Control[] { displayDouble, displayInteger, editDouble, editInteger, editString, modeComboBox });
+			Controls.AddRange(new Control[] { integer, analog, binary, hexadecimal, clock, character });
 		}
 	}
 }
