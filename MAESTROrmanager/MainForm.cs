@@ -39,9 +39,18 @@ namespace MAESTROrmanager
 			var displayString = new DisplayString { Location = new Point(380, 20), Size = new Size(150, 24) };
 			displayString.Value.AsString = "Tank 1";
 
+			var switchSlider = new SwitchSlider { Location = new Point(420, 250) };
+			switchSlider.ScaleDisplay.TextActiveForeColor = Color.Red;
+			switchSlider.Value.AsInteger = 1;
+
+			var switchPanel = new SwitchPanel { Location = new Point(520, 250), Size = new Size(110, 110) };
+			switchPanel.Value.AsInteger = 2;
+
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
+			Controls.Add(switchSlider);
+			Controls.Add(switchPanel);
 		}
 	}
 }

@@ -276,8 +276,8 @@ namespace ValvoNia.Classes
 			// styles not listed here.
 			if(TrackStyle == PointerTrackStyle.BrickWork)
 			{
-                // The bevel track starts 2 pixels left of the paint centre and keeps r's right
-                // edge and full height.
+                // The bevel track is r moved to start 2 pixels left of the paint centre, keeping
+                // r's width and full height.
                 rDraw.Left = p.CenterX - 2;
                 m_Bevel.Style = BevelStyle.Raised; 
 				((IBevel)m_Bevel).Draw(p, rDraw.Rectangle, p.ControlBackColor, Orientation.Vertical); 

@@ -113,7 +113,7 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			// The width is computed from pointer, marker, margins and widest label; the returned
 			// height of 0 leaves height up to the caller.
-			SizeF psize = Pointer.RequiredSize;
+			SizeF psize = ((IPointerSlider)Pointer).RequiredSize;
 			int margin;
 			if (ScaleDisplay.Visible)
 			{
@@ -557,7 +557,7 @@ namespace ValvoNia.Instrumentation.Standard
 				// 80, 5 items, index 2 gives 90 - 160/4 = 50.
 				pointerY = m_ScaleBottom - valuePoint*m_ScaleHeight/(Items.Count - 1);
 			}
-			Pointer.Draw(p, pointerRectangle, pointerY, IsMouseDown, ScaleDisplay.Direction);
+			((IPointerSlider)Pointer).Draw(p, pointerRectangle, pointerY, IsMouseDown, ScaleDisplay.Direction);
 			//----
 			//---Draw ScaleDisplay
 			DrawStringFormat fmt = DrawStringFormat.GenericTypographic;

@@ -1,0 +1,12 @@
+namespace ValvoNia.Types
+{
+	/// <summary>
+	/// Side of its area a part is aligned to.
+	/// </summary>
+	public enum AlignmentSide
+	{
+		Left,
+		Center,
+		Right
+	}
+}

@@ -1,0 +1,11 @@
+namespace ValvoNia.Types
+{
+	/// <summary>
+	/// Way a shape points.
+	/// </summary>
+	public enum Direction
+	{
+		Left,
+		Right
+	}
+}
