@@ -1,0 +1,169 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using ValvoNia.Instrumentation.Standard;
+using Xunit;
+
+namespace MAESTROrmanager.Tests
+{
+	/// <summary>
+	/// SwitchSlider and SwitchPanel through their mouse, keys and painting.
+	/// </summary>
+	public class SwitchTests
+	{
+		private static Bitmap Render(Control control)
+		{
+			var bitmap = new Bitmap(control.Width, control.Height);
+			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+			return bitmap;
+		}
+
+		private static void Call(Control control, string handler, object args)
+		{
+			control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new[] { args });
+		}
+
+		private static void Click(Control control, int x, int y)
+		{
+			var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+			Call(control, "OnMouseDown", e);
+			Call(control, "OnMouseUp", e);
+		}
+
+		private static void Key(Control control, Keys key)
+		{
+			Call(control, "OnKeyDown", new KeyEventArgs(key));
+		}
+
+		/// <summary>
+		/// The mean Y of the pixels in the rectangle that match the test, or -1 if none.
+		/// </summary>
+		private static int MeanY(Bitmap bitmap, Rectangle area, System.Func<Color, bool> match)
+		{
+			int sum = 0, count = 0;
+			for (int y = area.Top; y < area.Bottom; y++)
+				for (int x = area.Left; x < area.Right; x++)
+					if (match(bitmap.GetPixel(x, y)))
+					{
+						sum += y;
+						count++;
+					}
+			return count == 0 ? -1 : sum / count;
+		}
+
+		private static bool IsRed(Color c)
+		{
+			return c.R > 180 && c.G < 90 && c.B < 90;
+		}
+
+		private static bool IsAqua(Color c)
+		{
+			return c.R < 90 && c.G > 180 && c.B > 180;
+		}
+
+		[Fact]
+		public void SwitchSliderClickSelectsTheNearestPositionWithinTheItems()
+		{
+			using (var slider = new SwitchSlider())
+			{
+				Render(slider).Dispose();
+				var raised = new List<int>();
+				slider.ValueChanged += (s, e) => raised.Add(e.ValueNew);
+				Click(slider, 40, slider.Height / 2);
+				Click(slider, 40, 0);
+				Click(slider, 40, slider.Height - 1);
+				Assert.Equal(new[] { 1, 2, 0 }, raised);
+			}
+		}
+
+		[Fact]
+		public void SwitchSliderKeysStepByTheStepSizesAndStayWithinTheItems()
+		{
+			using (var slider = new SwitchSlider())
+			{
+				var raised = new List<int>();
+				slider.ValueChanged += (s, e) => raised.Add(e.ValueNew);
+				foreach (Keys key in new[] { Keys.PageUp, Keys.Up, Keys.Down, Keys.Home, Keys.Left, Keys.End })
+					Key(slider, key);
+				Assert.Equal(new[] { 2, 1, 0, 2 }, raised);
+				Assert.Equal(2, slider.Value.AsInteger);
+			}
+		}
+
+		[Fact]
+		public void SwitchSliderDrawsTheSelectedLabelInTheActiveColourAndItsPointerBesideIt()
+		{
+			using (var slider = new SwitchSlider())
+			{
+				slider.ScaleDisplay.TextActiveForeColor = Color.Red;
+				var labels = new Rectangle(30, 0, slider.Width - 30, slider.Height);
+				var pointer = new Rectangle(0, 0, 28, slider.Height);
+				System.Func<Color, bool> pointerEdge = c => c.ToArgb() != slider.BackColor.ToArgb();
+				int redLow, redHigh, pointerLow, pointerHigh;
+				using (Bitmap bitmap = Render(slider))
+				{
+					redLow = MeanY(bitmap, labels, IsRed);
+					pointerLow = MeanY(bitmap, pointer, pointerEdge);
+				}
+				slider.Value.AsInteger = 2;
+				using (Bitmap bitmap = Render(slider))
+				{
+					redHigh = MeanY(bitmap, labels, IsRed);
+					pointerHigh = MeanY(bitmap, pointer, pointerEdge);
+				}
+				Assert.True(redLow > slider.Height * 2 / 3 && redHigh >= 0 && redHigh < slider.Height / 3, redLow + " " + redHigh);
+				Assert.True(System.Math.Abs(pointerLow - redLow) < 6 && System.Math.Abs(pointerHigh - redHigh) < 6,
+					pointerLow + " " + pointerHigh);
+			}
+		}
+
+		[Fact]
+		public void SwitchPanelClickOnALabelSelectsItsPosition()
+		{
+			using (var panel = new SwitchPanel())
+			{
+				Render(panel).Dispose();
+				var raised = new List<int>();
+				panel.ValueChanged += (s, e) => raised.Add(e.ValueNew);
+				foreach (Rectangle r in new[] { panel.Panel.PositionClickRect3, panel.Panel.PositionClickRect1, panel.Panel.PositionClickRect2 })
+					Click(panel, r.Left + r.Width / 2, r.Top + r.Height / 2);
+				Assert.Equal(new[] { 2, 0, 1 }, raised);
+			}
+		}
+
+		[Theory]
+		[InlineData(3, new[] { 2, 1, 0 })]
+		[InlineData(2, new[] { 1, 0 })]
+		public void SwitchPanelKeysStayWithinThePositions(int count, int[] expected)
+		{
+			using (var panel = new SwitchPanel())
+			{
+				panel.Panel.PositionCount = count;
+				var raised = new List<int>();
+				panel.ValueChanged += (s, e) => raised.Add(e.ValueNew);
+				foreach (Keys key in new[] { Keys.End, Keys.PageUp, Keys.Down, Keys.Home, Keys.Left })
+					Key(panel, key);
+				Assert.Equal(expected, raised);
+			}
+		}
+
+		[Fact]
+		public void SwitchPanelDrawsTheSelectedLabelInTheActiveColour()
+		{
+			using (var panel = new SwitchPanel())
+			{
+				for (int position = 0; position < 3; position++)
+				{
+					panel.Value.AsInteger = position;
+					using (Bitmap bitmap = Render(panel))
+					{
+						var rects = new[] { panel.Panel.PositionClickRect1, panel.Panel.PositionClickRect2, panel.Panel.PositionClickRect3 };
+						for (int i = 0; i < 3; i++)
+							Assert.Equal(i == position, MeanY(bitmap, rects[i], IsAqua) >= 0);
+					}
+				}
+			}
+		}
+	}
+}
