@@ -70,6 +70,12 @@ namespace MAESTROrmanager
 			var clock = new SevenSegmentClock { Location = new Point(550, 120), Size = new Size(250, 40), AutoUpdate = true };
 			var character = new SevenSegmentCharacter { Location = new Point(820, 120), Size = new Size(40, 60) };
 			character.Value = ValvoNia.Types.Segment7Character.A;
+			var switchSlider = new SwitchSlider { Location = new Point(420, 250) };
+			switchSlider.ScaleDisplay.TextActiveForeColor = Color.Red;
+			switchSlider.Value.AsInteger = 1;
+
+			var switchPanel = new SwitchPanel { Location = new Point(520, 250), Size = new Size(110, 110) };
+			switchPanel.Value.AsInteger = 2;
 
 			Controls.Add(level);
 			Controls.Add(picture);
@@ -77,6 +83,8 @@ namespace MAESTROrmanager
 			Controls.Add(odometer);
 			Controls.AddRange(new Control[] { displayDouble, displayInteger, editDouble, editInteger, editString, modeComboBox });
 			Controls.AddRange(new Control[] { integer, analog, binary, hexadecimal, clock, character });
+			Controls.Add(switchSlider);
+			Controls.Add(switchPanel);
 		}
 	}
 }
