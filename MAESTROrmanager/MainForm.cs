@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
 
 namespace MAESTROrmanager
@@ -39,9 +40,21 @@ namespace MAESTROrmanager
 			var displayString = new DisplayString { Location = new Point(380, 20), Size = new Size(150, 24) };
 			displayString.Value.AsString = "Tank 1";
 
+			var knob = new Knob { Location = new Point(20, 250), Size = new Size(160, 130) };
+			knob.Value.AsDouble = 40;
+
+			var gauge = new GaugeAngular { Location = new Point(200, 250), Size = new Size(200, 200) };
+			gauge.ScaleRange.AngleMin = 225;
+			gauge.ScaleRange.AngleSpan = 270;
+			gauge.Value.AsDouble = 65;
+			gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Red });
+			gauge.ColorSections.Add(new ColorSection { Start = 60, Stop = 80, Color = Color.Gold });
+
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
+			Controls.Add(knob);
+			Controls.Add(gauge);
 		}
 	}
 }

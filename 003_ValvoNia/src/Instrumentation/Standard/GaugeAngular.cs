@@ -1,5 +1,4 @@
 using System;
-using ValvoNia.Common;
 using ValvoNia.Interfaces;
 using ValvoNia.Classes;
 using ValvoNia.Design;

@@ -516,7 +516,7 @@ namespace ValvoNia.Instrumentation.Standard
 				{
 					this.I_Range.ValueToAngle(this.ScaleDisplay.ValueClamped(this.ScaleRange.Min));
 					double offsetAngle = this.OffSwitch.OffsetAngle;
-					if (this.UIControl.MouseControlStyle == MouseControlStyleKnob.Click)
+					if (this.UIControl.MouseControlStyle == MouseControlStyleKnob.ClickToGoto)
 					{
 						this.Value.AsDouble = this.MouseToValue(e);
 					}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace ValvoNia.Classes
+{
+	/// <summary>
+	/// A scale range laid along a straight line.
+	/// </summary>
+	[Description("")]
+	public sealed class ScaleRangeLinear : ScaleRangeBase
+	{
+		public ScaleRangeLinear()
+		{
+			DoCreate();
+		}
+
+		/// <summary>
+		/// The value percent of the way from Min to Max.
+		/// </summary>
+		public double PercentToValue(double percent)
+		{
+			return Min + Span * percent / 100.0;
+		}
+	}
+}
