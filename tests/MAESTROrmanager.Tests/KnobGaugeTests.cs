@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using ValvoNia.Classes;
+using ValvoNia.Instrumentation.Standard;
+using ValvoNia.Interfaces;
+using ValvoNia.Types;
+using Xunit;
+
+namespace MAESTROrmanager.Tests
+{
+	/// <summary>
+	/// Knob and GaugeAngular with the angular scale, and the linear scale's pixel mapping.
+	/// </summary>
+	public class KnobGaugeTests
+	{
+		private static void Call(Control control, string name, EventArgs e)
+		{
+			control.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+		}
+
+		private static Bitmap Render(Control control)
+		{
+			var bitmap = new Bitmap(control.Width, control.Height);
+			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+			return bitmap;
+		}
+
+		private static MouseEventArgs Mouse(Point center, double angle, int delta = 0)
+		{
+			Point pt = Math2.ToRotatedPoint(angle, 40, center);
+			return new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, delta);
+		}
+
+		/// <summary>
+		/// Presses at fromAngle about the knob centre, moves to toAngle and releases.
+		/// </summary>
+		private static void Drag(Knob knob, double fromAngle, double toAngle)
+		{
+			var center = (Point)typeof(Knob).GetField("m_CenterPoint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(knob);
+			Call(knob, "OnMouseDown", Mouse(center, fromAngle));
+			Call(knob, "OnMouseMove", Mouse(center, toAngle));
+			Call(knob, "OnMouseUp", Mouse(center, toAngle));
+		}
+
+		[Theory]
+		[InlineData(false, 50, 225)]
+		[InlineData(false, 25, 202.5)]
+		[InlineData(true, 25, 247.5)]
+		[InlineData(true, 100, 180)]
+		public void GaugeRangeMapsValuesToAnglesAndBack(bool reverse, double value, double angle)
+		{
+			using (var gauge = new GaugeAngular())
+			{
+				gauge.ScaleRange.Reverse = reverse;
+				Assert.Equal(angle, gauge.ScaleRange.ValueToAngle(value), 6);
+				Assert.Equal(value, gauge.ScaleRange.AngleToValue(angle), 6);
+			}
+		}
+
+		[Theory]
+		[InlineData(Keys.Up, UIStepSizeStyle.Percent, 52)]
+		[InlineData(Keys.Right, UIStepSizeStyle.Percent, 52)]
+		[InlineData(Keys.Down, UIStepSizeStyle.Percent, 48)]
+		[InlineData(Keys.Left, UIStepSizeStyle.Absolute, 49)]
+		[InlineData(Keys.PageUp, UIStepSizeStyle.Percent, 70)]
+		[InlineData(Keys.PageDown, UIStepSizeStyle.Absolute, 40)]
+		[InlineData(Keys.Home, UIStepSizeStyle.Percent, 0)]
+		[InlineData(Keys.End, UIStepSizeStyle.Percent, 200)]
+		public void KnobKeysStepTheValueAndRaiseValueChanged(Keys key, UIStepSizeStyle style, double expected)
+		{
+			using (var knob = new Knob())
+			{
+				knob.ScaleRange.Span = 200;
+				knob.UIControl.StepSizeStyle = style;
+				knob.Value.AsDouble = 50;
+				var changes = new List<double>();
+				knob.ValueChanged += (s, e) => { Assert.Same(knob, s); changes.Add(e.ValueNew); };
+				Call(knob, "OnKeyDown", new KeyEventArgs(key));
+				Assert.Equal(new[] { expected }, changes);
+			}
+		}
+
+		[Theory]
+		[InlineData(120, 60, 61)]
+		[InlineData(-120, 60, 59)]
+		[InlineData(120, 99.5, 100)]
+		public void KnobWheelStepsOnePercentWithinTheRange(int delta, double start, double expected)
+		{
+			using (var knob = new Knob())
+			{
+				knob.Value.AsDouble = start;
+				Call(knob, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta));
+				Assert.Equal(expected, knob.Value.AsDouble, 6);
+			}
+		}
+
+		[Fact]
+		public void KnobDragTurnsTheValueByTheSweptAngle()
+		{
+			using (var knob = new Knob { Size = new Size(160, 130) })
+			{
+				knob.Value.AsDouble = 50;
+				Render(knob).Dispose();
+				bool raised = false;
+				knob.ValueChanged += (s, e) => raised = e.UserUpdate;
+				Drag(knob, 0, 27);
+				Assert.True(raised);
+				Assert.InRange(knob.Value.AsDouble, 59, 61);
+				Drag(knob, 350, 5);
+				Assert.InRange(knob.Value.AsDouble, 64, 67);
+			}
+		}
+
+		[Fact]
+		public void KnobOffSwitchTurnsOffBelowMinAndBackOn()
+		{
+			using (var knob = new Knob { Size = new Size(160, 130) })
+			{
+				knob.OffSwitch.Enabled = true;
+				knob.Value.AsDouble = 0;
+				Render(knob).Dispose();
+				Drag(knob, 225, 215);
+				Assert.False(knob.OffSwitch.On);
+				Assert.Equal(0, knob.Value.AsDouble);
+				Drag(knob, 225, 240);
+				Assert.True(knob.OffSwitch.On);
+				Render(knob).Dispose();
+				Rectangle hit = knob.OffSwitch.HitRectangle;
+				Assert.False(hit.IsEmpty);
+				var click = new MouseEventArgs(MouseButtons.Left, 1, hit.X + hit.Width / 2, hit.Y + hit.Height / 2, 0);
+				Call(knob, "OnMouseDown", click);
+				Call(knob, "OnMouseUp", click);
+				Assert.False(knob.OffSwitch.On);
+				Call(knob, "OnKeyDown", new KeyEventArgs(Keys.End));
+				Assert.True(knob.OffSwitch.On);
+			}
+		}
+
+		[Fact]
+		public void KnobResizeFitsTheBodyAndScaleToTheSpace()
+		{
+			using (var knob = new Knob())
+			{
+				Assert.NotEqual(IntPtr.Zero, knob.Handle);
+				knob.Size = new Size(100, 100);
+				int small = knob.Body.Radius;
+				knob.Size = new Size(200, 200);
+				int large = knob.Body.Radius;
+				Assert.InRange(small, 1, large - 30);
+				Assert.InRange(large + knob.ScaleDisplay.Margin + knob.ScaleDisplay.TickMajor.Length, 50, 99);
+			}
+		}
+
+		[Fact]
+		public void GaugeValueChangedForwardsFromItsPointers()
+		{
+			using (var gauge = new GaugeAngular())
+			{
+				var seen = new List<string>();
+				gauge.ValueChanged += (s, e) => seen.Add((s == gauge) + " " + e.ValueNew);
+				Assert.Same(gauge.Pointers[0].Value, gauge.Value);
+				gauge.Pointers[0].Value.AsDouble = 30;
+				var second = new PointerGaugeAngular();
+				gauge.Pointers.Add(second);
+				second.Value.AsDouble = 40;
+				gauge.Pointers.Remove(second);
+				second.Value.AsDouble = 45;
+				gauge.Pointers.Reset();
+				Assert.Equal(1, gauge.Pointers.Count);
+				gauge.Value.AsDouble = 20;
+				Assert.Equal(new[] { "True 30", "True 40", "True 20" }, seen);
+			}
+		}
+
+		[Fact]
+		public void RenderedGaugeShowsTheNeedleAtTheValueAngleAndTheColourSections()
+		{
+			using (var gauge = new GaugeAngular { Size = new Size(200, 200) })
+			{
+				gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Blue });
+				gauge.Value.AsDouble = 70;
+				var center = new Point(100, 100);
+				int band = gauge.InnerRadius + gauge.ScaleDisplay.Margin + gauge.ScaleDisplay.TickMajor.Length / 2;
+				Func<Bitmap, double, int, Func<Color, bool>, bool> near = (b, value, radius, test) =>
+				{
+					Point pt = Math2.ToRotatedPoint(gauge.ScaleRange.ValueToAngle(value), radius, center);
+					for (int dx = -1; dx <= 1; dx++)
+						for (int dy = -1; dy <= 1; dy++)
+							if (test(b.GetPixel(pt.X + dx, pt.Y + dy)))
+								return true;
+					return false;
+				};
+				Func<Color, bool> red = c => c.R > 200 && c.G < 80 && c.B < 80;
+				Func<Color, bool> blue = c => c.B > 150 && c.R < c.B - 60;
+				using (Bitmap b = Render(gauge))
+				{
+					Assert.True(near(b, 70, 25, red));
+					Assert.False(near(b, 30, 25, red));
+					Assert.True(near(b, 90, band, blue));
+					Assert.False(near(b, 50, band, blue));
+				}
+			}
+		}
+
+		[Theory]
+		[InlineData(false, 0, 205)]
+		[InlineData(false, 25, 155)]
+		[InlineData(true, 0, 5)]
+		[InlineData(true, 25, 55)]
+		public void LinearScaleMapsValuesToPixelsAndBack(bool reverse, double value, int pixels)
+		{
+			var range = new ScaleRangeLinear { Span = 100, Reverse = reverse };
+			var display = new ScaleDisplayLinear();
+			IScaleDisplayLinear scale = display;
+			scale.Range = range;
+			scale.SetBoundsEnds(5, 205);
+			Assert.Equal(pixels, display.ValueToPixels(value));
+			Assert.Equal(value, display.PixelsToValue(pixels), 6);
+		}
+	}
+}
