@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
 
 namespace MAESTROrmanager
@@ -76,6 +77,15 @@ namespace MAESTROrmanager
 
 			var switchPanel = new SwitchPanel { Location = new Point(520, 250), Size = new Size(110, 110) };
 			switchPanel.Value.AsInteger = 2;
+			var knob = new Knob { Location = new Point(20, 250), Size = new Size(160, 130) };
+			knob.Value.AsDouble = 40;
+
+			var gauge = new GaugeAngular { Location = new Point(200, 250), Size = new Size(200, 200) };
+			gauge.ScaleRange.AngleMin = 225;
+			gauge.ScaleRange.AngleSpan = 270;
+			gauge.Value.AsDouble = 65;
+			gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Red });
+			gauge.ColorSections.Add(new ColorSection { Start = 60, Stop = 80, Color = Color.Gold });
 
 			Controls.Add(level);
 			Controls.Add(picture);
@@ -85,6 +95,8 @@ namespace MAESTROrmanager
 			Controls.AddRange(new Control[] { integer, analog, binary, hexadecimal, clock, character });
 			Controls.Add(switchSlider);
 			Controls.Add(switchPanel);
+			Controls.Add(knob);
+			Controls.Add(gauge);
 		}
 	}
 }
