@@ -1,7 +1,7 @@
 namespace ValvoNia.Types
 {
 	/// <summary>
-	/// Way a shape points.
+	/// Side of its scale a pointer shape stands on; it points toward the other side.
 	/// </summary>
 	public enum Direction
 	{
