@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
 using ValvoNia.Delegates;
 using ValvoNia.Interfaces;
 
@@ -7,12 +6,12 @@ namespace ValvoNia.Classes
 {
 	/// <summary>
 	/// A list of parts owned by a control: each part added is registered with the control, so its
-	/// changes repaint it, and adding or removing one raises ObjectAdded or ObjectRemoved.
+	/// changes repaint it, and adding or removing one (also through IList, as the collection
+	/// editor does) raises ObjectAdded or ObjectRemoved.
 	/// </summary>
-	public abstract class SubClassCollection<T> : IEnumerable where T : SubClassBase
+	public abstract class SubClassCollection<T> : CollectionBase where T : SubClassBase
 	{
 		readonly ControlBase m_Owner;
-		readonly List<T> m_Items = new List<T>();
 
 		protected SubClassCollection(ControlBase owner)
 		{
@@ -25,51 +24,59 @@ namespace ValvoNia.Classes
 
 		public T this[int index]
 		{
-			get { return m_Items[index]; }
-		}
-
-		public int Count
-		{
-			get { return m_Items.Count; }
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return m_Items.GetEnumerator();
+			get { return (T)List[index]; }
 		}
 
 		/// <summary>
-		/// Appends item, registers it with the owner and repaints.
+		/// Appends item.
 		/// </summary>
 		public void Add(T item)
 		{
-			m_Items.Add(item);
-			item.Owner = m_Owner;
-			if (ObjectAdded != null)
-				ObjectAdded(this, new ObjectEventArgs(item));
-			Changed();
+			List.Add(item);
 		}
 
 		/// <summary>
-		/// Removes item (if held), detaches it from the owner and repaints.
+		/// Removes item, if held.
 		/// </summary>
 		public void Remove(T item)
 		{
-			if (!m_Items.Remove(item))
-				return;
-			item.Owner = null;
-			if (ObjectRemoved != null)
-				ObjectRemoved(this, new ObjectEventArgs(item));
+			if (List.Contains(item))
+				List.Remove(item);
+		}
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			((T)value).Owner = m_Owner;
+			if (ObjectAdded != null)
+				ObjectAdded(this, new ObjectEventArgs(value));
+			Changed();
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			Removed(value);
+			Changed();
+		}
+
+		protected override void OnClear()
+		{
+			foreach (object value in InnerList)
+				Removed(value);
+		}
+
+		protected override void OnClearComplete()
+		{
 			Changed();
 		}
 
 		/// <summary>
-		/// Removes every item.
+		/// Detaches a removed item from the owner and raises ObjectRemoved.
 		/// </summary>
-		protected void Clear()
+		void Removed(object value)
 		{
-			while (m_Items.Count > 0)
-				Remove(m_Items[m_Items.Count - 1]);
+			((T)value).Owner = null;
+			if (ObjectRemoved != null)
+				ObjectRemoved(this, new ObjectEventArgs(value));
 		}
 
 		void Changed()
