@@ -87,6 +87,13 @@ namespace MAESTROrmanager
 			gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Red });
 			gauge.ColorSections.Add(new ColorSection { Start = 60, Stop = 80, Color = Color.Gold });
 
+			var ledBar = new LedBar { Location = new Point(220, 460), Size = new Size(20, 180) };
+			ledBar.Value.AsDouble = 60;
+			ledBar.ColorSections.Add(new ColorSection { Start = 70, Stop = 90, Color = Color.Yellow });
+			ledBar.ColorSections.Add(new ColorSection { Start = 90, Stop = 100, Color = Color.Red });
+			var ledSpiral = new LedSpiral { Location = new Point(260, 460), Size = new Size(150, 150) };
+			ledSpiral.Value.AsDouble = 70;
+
 			Controls.Add(level);
 			Controls.Add(picture);
 			Controls.Add(displayString);
@@ -97,6 +104,8 @@ namespace MAESTROrmanager
 			Controls.Add(switchPanel);
 			Controls.Add(knob);
 			Controls.Add(gauge);
+			Controls.Add(ledBar);
+			Controls.Add(ledSpiral);
 		}
 	}
 }

@@ -14,11 +14,11 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// The value percent of the way from Min to Max.
+		/// The value percent of the way from Min to Max, percent given as a fraction (0 to 1).
 		/// </summary>
 		public double PercentToValue(double percent)
 		{
-			return Min + Span * percent / 100.0;
+			return Min + Span * percent;
 		}
 	}
 }

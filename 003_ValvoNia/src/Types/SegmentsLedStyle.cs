@@ -1,0 +1,10 @@
+namespace ValvoNia.Types
+{
+	/// <summary>
+	/// Shape of an LED segment.
+	/// </summary>
+	public enum SegmentsLedStyle
+	{
+		Square
+	}
+}
