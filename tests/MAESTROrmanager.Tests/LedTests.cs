@@ -99,15 +99,17 @@ namespace MAESTROrmanager.Tests
 		/// past that angle and every dimmed pixel lies after it.
 		/// </summary>
 		[Theory]
-		[InlineData(0)]
-		[InlineData(25)]
-		[InlineData(70)]
-		public void SpiralLightsSegmentsUpToTheValuesAngle(double value)
+		[InlineData(0, 0)]
+		[InlineData(25, 0)]
+		[InlineData(70, 0)]
+		[InlineData(80, 50)]
+		public void SpiralLightsSegmentsUpToTheValuesAngle(double value, double min)
 		{
 			using (var spiral = new LedSpiral { Size = new Size(150, 150) })
 			{
+				spiral.ScaleRange.Min = min;
 				spiral.Value.AsDouble = value;
-				double valueAngle = value * 3.6, litEnd = -1;
+				double valueAngle = (value - min) * 3.6, litEnd = -1;
 				int dimmed = 0;
 				using (Bitmap b = Render(spiral))
 					for (int y = 0; y < b.Height; y++)
@@ -126,7 +128,7 @@ namespace MAESTROrmanager.Tests
 								dimmed++;
 							}
 						}
-				if (value > 0)
+				if (value > min)
 					Assert.InRange(litEnd, valueAngle - 2, valueAngle + 8);
 				else
 					Assert.Equal(-1, litEnd);

@@ -320,7 +320,7 @@ namespace ValvoNia.Instrumentation.Standard
 			for (int i=0; i<cnt; i++)
 			{
 				// A segment lights only while its start value is strictly below Value.
-				double	val			= i*per;
+				double	val			= ScaleRange.Min + i*per;
 				bool	on			= (val < Value.AsDouble);
 				double	angStart	= (ScaleRange as IScaleRangeAngular).ValueToAngle(val);
 
