@@ -86,6 +86,10 @@ namespace MAESTROrmanager
 			gauge.Value.AsDouble = 65;
 			gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Red });
 			gauge.ColorSections.Add(new ColorSection { Start = 60, Stop = 80, Color = Color.Gold });
+			var slider = new Slider { Location = new Point(20, 460), Size = new Size(80, 180) };
+			slider.Value.AsDouble = 40;
+			var thermometer = new Thermometer { Location = new Point(120, 460), Size = new Size(70, 180) };
+			thermometer.Value.AsDouble = 65;
 
 			Controls.Add(level);
 			Controls.Add(picture);
@@ -97,6 +101,8 @@ namespace MAESTROrmanager
 			Controls.Add(switchPanel);
 			Controls.Add(knob);
 			Controls.Add(gauge);
+			Controls.Add(slider);
+			Controls.Add(thermometer);
 		}
 	}
 }

@@ -110,12 +110,25 @@ namespace ValvoNia.Classes
 			return TextRotation == TextRotation.Rotated ? size.Height : size.Width;
 		}
 
+		int LabelLength(Size size)
+		{
+			return TextRotation == TextRotation.Rotated ? size.Width : size.Height;
+		}
+
 		/// <summary>
-		/// Lays out the ticks and labels between the bounds ends and finds MaxDepth.
+		/// Lays out the ticks and labels between the bounds ends, spaced so no label leaves the clip ends, and finds MaxDepth.
 		/// </summary>
 		void IScaleDisplayLinear.Generate(PaintArgs p)
 		{
-			GenerateTicks(p, Math.Abs(PixelsSpan), s => TextRotation == TextRotation.Rotated ? s.Width : s.Height);
+			GenerateTicks(p, Math.Abs(PixelsSpan), LabelLength);
+			int label = 0;
+			foreach (ScaleTick tick in Ticks)
+				if (tick.Text != null)
+					label = Math.Max(label, LabelLength(tick.TextSize));
+			// Draw moves an end label inward by shift to keep it within the clip ends, so the labels are spaced for that.
+			double shift = Math.Max(0, label / 2.0 - Math.Min(m_PixelsLow - m_ClipLow, m_ClipHigh - m_PixelsHigh));
+			if (shift > 0)
+				GenerateTicks(p, Math.Abs(PixelsSpan) * label / (label + shift), LabelLength);
 			m_Column = 0;
 			m_MaxDepth = Visible ? TickMajor.Length : 0;
 			foreach (ScaleTick tick in Ticks)
@@ -127,7 +140,7 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Draws the band lines, ticks and labels, clipped to the clip ends.
+		/// Draws the band lines, ticks and labels, clipped to the clip ends; an end label is moved inward to lie whole within them.
 		/// </summary>
 		void IScaleDisplayLinear.Draw(PaintArgs p)
 		{
@@ -152,7 +165,8 @@ namespace ValvoNia.Classes
 				int size = LabelDepth(tick.TextSize);
 				int offset = TextAlignment == StringAlignment.Near ? 0 : TextAlignment == StringAlignment.Center ? (m_Column - size) / 2 : m_Column - size;
 				float center = band + ((ScaleTickLabel)tick.Tick).TextMargin + offset + size / 2f;
-				DrawLabel(p, tick, new PointF(m_EdgeRef + side * center, y), TextRotation == TextRotation.Rotated ? -90 : 0);
+				float half = LabelLength(tick.TextSize) / 2f;
+				DrawLabel(p, tick, new PointF(m_EdgeRef + side * center, Math.Max(m_ClipLow + half, Math.Min(m_ClipHigh - half, y))), TextRotation == TextRotation.Rotated ? -90 : 0);
 			}
 			g.Restore(state);
 		}

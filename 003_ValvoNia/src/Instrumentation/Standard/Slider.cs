@@ -577,7 +577,7 @@ namespace ValvoNia.Instrumentation.Standard
 			double value = this.ScaleDisplay.ValueClamped(this.Value.AsDouble);
 			int val;
 			Rectangle pointer_bounds;
-			if (this.ScaleDisplay.Direction == SideDirection.LeftOrTop)
+			if (this.ScaleDisplay.Direction == SideDirection.RightOrBottom)
 			{
 				pointer_bounds = new Rectangle(p.Left, p.Top, this.Pointer.Width, p.Height);
 				val = pointer_bounds.Right;

@@ -11,7 +11,6 @@ using ValvoNia.Classes;
 using ValvoNia.Delegates;
 using ValvoNia.Types;
 using ValvoNia.Interfaces;
-using ValvoNia.VectorDrawing;
 
 namespace ValvoNia.Instrumentation.Standard
 {
