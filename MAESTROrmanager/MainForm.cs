@@ -86,6 +86,10 @@ namespace MAESTROrmanager
 			gauge.Value.AsDouble = 65;
 			gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Red });
 			gauge.ColorSections.Add(new ColorSection { Start = 60, Stop = 80, Color = Color.Gold });
+			var slider = new Slider { Location = new Point(20, 460), Size = new Size(80, 180) };
+			slider.Value.AsDouble = 40;
+			var thermometer = new Thermometer { Location = new Point(120, 460), Size = new Size(70, 180) };
+			thermometer.Value.AsDouble = 65;
 
 			var ledBar = new LedBar { Location = new Point(220, 460), Size = new Size(20, 180) };
 			ledBar.Value.AsDouble = 60;
@@ -106,6 +110,8 @@ namespace MAESTROrmanager
 			Controls.Add(gauge);
 			Controls.Add(ledBar);
 			Controls.Add(ledSpiral);
+			Controls.Add(slider);
+			Controls.Add(thermometer);
 		}
 	}
 }
