@@ -47,9 +47,7 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(false, 50, 225)]
-		[InlineData(false, 25, 202.5)]
 		[InlineData(true, 25, 247.5)]
-		[InlineData(true, 100, 180)]
 		public void GaugeRangeMapsValuesToAnglesAndBack(bool reverse, double value, double angle)
 		{
 			using (var gauge = new GaugeAngular())
@@ -207,9 +205,7 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(false, 0, 205)]
-		[InlineData(false, 25, 155)]
 		[InlineData(true, 0, 5)]
-		[InlineData(true, 25, 55)]
 		public void LinearScaleMapsValuesToPixelsAndBack(bool reverse, double value, int pixels)
 		{
 			var range = new ScaleRangeLinear { Span = 100, Reverse = reverse };

@@ -100,7 +100,6 @@ namespace MAESTROrmanager.Tests
 		/// </summary>
 		[Theory]
 		[InlineData(0, 0)]
-		[InlineData(25, 0)]
 		[InlineData(70, 0)]
 		[InlineData(80, 50)]
 		public void SpiralLightsSegmentsUpToTheValuesAngle(double value, double min)

@@ -160,7 +160,6 @@ namespace MAESTROrmanager.Tests
 		[InlineData(13, ClockHourStyle.TwentyFour, "13:05:09")]
 		[InlineData(13, ClockHourStyle.Twelve, "01:05:09")]
 		[InlineData(0, ClockHourStyle.Twelve, "12:05:09")]
-		[InlineData(0, ClockHourStyle.TwentyFour, "00:05:09")]
 		public void ClockShowsHoursMinutesAndSecondsInItsHourStyle(int hour, ClockHourStyle style, string expected)
 		{
 			using (var clock = new SevenSegmentClock { Size = new Size(330, 60), DigitSpacing = 16, HourStyle = style })

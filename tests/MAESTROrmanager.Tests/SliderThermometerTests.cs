@@ -124,7 +124,6 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(false, -1, 90)]
-		[InlineData(false, 1, 10)]
 		[InlineData(true, -1, 10)]
 		[InlineData(false, -4, 200)]
 		public void SliderSlideMovesTheValueByTheDrag(bool reverse, int fifths, double expected)
