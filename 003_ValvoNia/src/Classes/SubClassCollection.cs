@@ -1,19 +1,21 @@
 using System.Collections;
+using System.Windows.Forms;
 using ValvoNia.Delegates;
 using ValvoNia.Interfaces;
 
 namespace ValvoNia.Classes
 {
 	/// <summary>
-	/// A list of parts owned by a control: each part added is registered with the control, so its
-	/// changes repaint it, and adding or removing one (also through IList, as the collection
-	/// editor does) raises ObjectAdded or ObjectRemoved.
+	/// A list of parts owned by a control: the collection owns each part added, so a change to
+	/// the list or to any of its parts reaches the control with the collection as sender and
+	/// repaints it; adding or removing a part (also through IList, as the collection editor does)
+	/// raises ObjectAdded or ObjectRemoved.
 	/// </summary>
-	public abstract class SubClassCollection<T> : CollectionBase where T : SubClassBase
+	public abstract class SubClassCollection<T> : CollectionBase, IControlBase where T : SubClassBase
 	{
-		readonly ControlBase m_Owner;
+		readonly IControlBase m_Owner;
 
-		protected SubClassCollection(ControlBase owner)
+		internal SubClassCollection(IControlBase owner)
 		{
 			m_Owner = owner;
 		}
@@ -46,7 +48,7 @@ namespace ValvoNia.Classes
 
 		protected override void OnInsertComplete(int index, object value)
 		{
-			((T)value).Owner = m_Owner;
+			((T)value).Owner = this;
 			if (ObjectAdded != null)
 				ObjectAdded(this, new ObjectEventArgs(value));
 			Changed();
@@ -70,7 +72,7 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Detaches a removed item from the owner and raises ObjectRemoved.
+		/// Detaches a removed item and raises ObjectRemoved.
 		/// </summary>
 		void Removed(object value)
 		{
@@ -82,7 +84,22 @@ namespace ValvoNia.Classes
 		void Changed()
 		{
 			if (m_Owner != null)
-				((IControlBase)m_Owner).SubClassPropertyChanged(this, "Items");
+				m_Owner.SubClassPropertyChanged(this, "Items");
+		}
+
+		bool IControlBase.SettingDefaults
+		{
+			get { return m_Owner != null && m_Owner.SettingDefaults; }
+		}
+
+		Control IControlBase.Control
+		{
+			get { return m_Owner == null ? null : m_Owner.Control; }
+		}
+
+		void IControlBase.SubClassPropertyChanged(object sender, string propertyName)
+		{
+			Changed();
 		}
 	}
 }
