@@ -142,7 +142,7 @@ namespace ValvoNia.Classes
 			double min = Math.Min(m_RangeBase.Min, m_RangeBase.Max), max = Math.Max(m_RangeBase.Min, m_RangeBase.Max);
 			int labelSize = 0;
 			if (TickMajor.TextVisible)
-				labelSize = Math.Max(along(MeasureLabel(p, TickMajor, min)), along(MeasureLabel(p, TickMajor, max)));
+				labelSize = Math.Max(along(MeasureLabel(p, TickMajor, TextFormatting.GetText(min))), along(MeasureLabel(p, TickMajor, TextFormatting.GetText(max))));
 			double increment = generator.GetIncrement(max - min, length, labelSize);
 			if (!(increment > 0))
 				return;
@@ -158,18 +158,18 @@ namespace ValvoNia.Classes
 				long k = ((i % count) + count) % count;
 				ScaleTickBase tick = k == 0 ? TickMajor : (generator.MidIncluded && count % 2 == 0 && k == count / 2) ? TickMid : TickMinor;
 				ScaleTickLabel label = tick as ScaleTickLabel;
-				bool text = label != null && label.TextVisible;
-				m_Ticks.Add(new ScaleTick(value, tick, text ? TextFormatting.GetText(value) : null, text ? MeasureLabel(p, label, value) : Size.Empty));
+				string text = label != null && label.TextVisible ? TextFormatting.GetText(value) : null;
+				m_Ticks.Add(new ScaleTick(value, tick, text, text != null ? MeasureLabel(p, label, text) : Size.Empty));
 			}
 		}
 
 		/// <summary>
-		/// The size of value's label in tick's font, widened to the least label width.
+		/// The size of a label's text in tick's font, widened to the least label width.
 		/// </summary>
-		Size MeasureLabel(PaintArgs p, ScaleTickLabel tick, double value)
+		Size MeasureLabel(PaintArgs p, ScaleTickLabel tick, string text)
 		{
 			Font font = LabelFont(tick);
-			Size size = p.Graphics.MeasureString(TextFormatting.GetText(value), font);
+			Size size = p.Graphics.MeasureString(text, font);
 			int least = (int)TextWidthMinValue;
 			if (TextWidthMinAuto && m_RangeBase != null)
 				least = Math.Max(least, Math.Max(p.Graphics.MeasureString(TextFormatting.GetText(m_RangeBase.Min), font).Width,
