@@ -98,15 +98,7 @@ namespace ValvoNia.Classes
 			{
 				bool raised = Style == BorderStyleControl.RaisedOuter ||
 					(Style == BorderStyleControl.StandardTube && i >= thickness / 2);
-				Rectangle ring = Rectangle.Inflate(r, -i, -i);
-				using (Pen topLeft = new Pen(raised ? light : dark))
-				using (Pen bottomRight = new Pen(raised ? dark : light))
-				{
-					g.DrawLine(topLeft, ring.Left, ring.Bottom - 1, ring.Left, ring.Top);
-					g.DrawLine(topLeft, ring.Left, ring.Top, ring.Right - 1, ring.Top);
-					g.DrawLine(bottomRight, ring.Right - 1, ring.Top, ring.Right - 1, ring.Bottom - 1);
-					g.DrawLine(bottomRight, ring.Right - 1, ring.Bottom - 1, ring.Left, ring.Bottom - 1);
-				}
+				BorderSimple.DrawFrame(g, Rectangle.Inflate(r, -i, -i), raised ? light : dark, raised ? dark : light, null);
 			}
 		}
 	}

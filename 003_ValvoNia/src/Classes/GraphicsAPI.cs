@@ -107,7 +107,7 @@ namespace ValvoNia.Classes
 		public void FillCircle(Point center, int radius, Color color)
 		{
 			using (Brush brush = Brush(color))
-				m_Graphics.FillEllipse(brush, center.X - radius, center.Y - radius, 2 * radius, 2 * radius);
+				m_Graphics.FillEllipse(brush, iDraw.GetRadiusRectangle(center, radius));
 		}
 
 		/// <summary>

@@ -34,7 +34,7 @@ namespace ValvoNia.Classes
 		void IKnobBody.Draw(PaintArgs p, Point centerPoint, bool mouseDown)
 		{
 			Color color = !Color.IsEmpty ? Color : ControlBase != null ? ControlBase.BackColor : SystemColors.Control;
-			Rectangle r = new Rectangle(centerPoint.X - Radius, centerPoint.Y - Radius, 2 * Radius, 2 * Radius);
+			Rectangle r = iDraw.GetRadiusRectangle(centerPoint, Radius);
 			BorderSpecial.DrawEllipse(p, r, BevelStyle.Raised, EdgeWidth, color);
 			r.Inflate(-EdgeWidth, -EdgeWidth);
 			if (r.Width <= 0)

@@ -137,7 +137,7 @@ namespace ValvoNia.Classes
 			foreach (int r in new[] { LineInnerVisible ? BandStart : 0, LineOuterVisible ? BandEnd : 0 })
 				if (r > 0)
 					using (Pen pen = new Pen(TickMajor.Color, Math.Max(1, TickMajor.Thickness)))
-						p.Graphics.Graphics.DrawArc(pen, m_CenterPoint.X - r, m_CenterPoint.Y - r, 2 * r, 2 * r, (float)(m_Range.AngleMin - 90), (float)m_Range.AngleSpan);
+						p.Graphics.Graphics.DrawArc(pen, iDraw.GetRadiusRectangle(m_CenterPoint, r), (float)(m_Range.AngleMin - 90), (float)m_Range.AngleSpan);
 			for (int i = 0; i < Ticks.Count; i++)
 			{
 				ScaleTick tick = Ticks[i];

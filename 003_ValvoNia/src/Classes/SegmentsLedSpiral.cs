@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using ValvoNia.Interfaces;
+using ValvoNia.Types;
 
 namespace ValvoNia.Classes
 {
@@ -24,17 +24,7 @@ namespace ValvoNia.Classes
 		{
 			if (!IsShown(active))
 				return;
-			Point c = p.CenterPoint;
-			int outer = innerRadius + Width;
-			using (GraphicsPath path = new GraphicsPath())
-			using (Brush brush = p.Graphics.Brush(GetStateColor(color, active)))
-			{
-				// GDI+ arcs count from the right, so 0 up is -90 there.
-				path.AddArc(c.X - innerRadius, c.Y - innerRadius, 2 * innerRadius, 2 * innerRadius, angle1 - 90, angle2 - angle1);
-				path.AddArc(c.X - outer, c.Y - outer, 2 * outer, 2 * outer, angle2 - 90, angle1 - angle2);
-				path.CloseFigure();
-				p.Graphics.Graphics.FillPath(brush, path);
-			}
+			p.Graphics.DrawGradientArc(GetStateColor(color, active), angle1, angle2, p.CenterPoint, innerRadius, Width, AngularColorSectionDrawStyle.Solid);
 		}
 	}
 }
