@@ -43,7 +43,7 @@ namespace ValvoNia.Classes
 			if (!Enabled)
 				return;
 			Point center = Math2.ToRotatedPoint(angle - OffsetAngle, radiusEdge + Margin + Size, centerPoint);
-			Rectangle r = new Rectangle(center.X - Size, center.Y - Size, 2 * Size, 2 * Size);
+			Rectangle r = iDraw.GetRadiusRectangle(center, Size);
 			p.Graphics.FillEllipse(p.Graphics.Brush(On ? ColorOn : ColorOff), r);
 			BorderSpecial.DrawEllipse(p, r, Types.BevelStyle.Sunken, 1, On ? ColorOn : ColorOff);
 			r.Inflate(2, 2);

@@ -60,7 +60,7 @@ namespace ValvoNia.Classes
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color ForeColor
 		{
-			get { return m_ForeColor.IsEmpty && ControlBase != null ? ControlBase.ForeColor : m_ForeColor; }
+			get { return ControlForeColor(m_ForeColor); }
 			set
 			{
 				PropertyUpdateDefault("ForeColor", value);

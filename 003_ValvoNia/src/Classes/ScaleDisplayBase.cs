@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 using ValvoNia.Types;
 
 namespace ValvoNia.Classes
@@ -168,29 +167,13 @@ namespace ValvoNia.Classes
 		/// </summary>
 		Size MeasureLabel(PaintArgs p, ScaleTickLabel tick, string text)
 		{
-			Font font = LabelFont(tick);
+			Font font = ControlFont(tick.Font);
 			Size size = p.Graphics.MeasureString(text, font);
 			int least = (int)TextWidthMinValue;
 			if (TextWidthMinAuto && m_RangeBase != null)
 				least = Math.Max(least, Math.Max(p.Graphics.MeasureString(TextFormatting.GetText(m_RangeBase.Min), font).Width,
 					p.Graphics.MeasureString(TextFormatting.GetText(m_RangeBase.Max), font).Width));
 			return new Size(Math.Max(size.Width, least), size.Height);
-		}
-
-		/// <summary>
-		/// The label font: the tick's, else the control's.
-		/// </summary>
-		protected Font LabelFont(ScaleTickLabel tick)
-		{
-			return tick.Font ?? (ControlBase != null ? ControlBase.Font : Control.DefaultFont);
-		}
-
-		/// <summary>
-		/// The label colour: the tick's, else the control's ForeColor.
-		/// </summary>
-		protected Color LabelColor(ScaleTickLabel tick)
-		{
-			return !tick.ForeColor.IsEmpty ? tick.ForeColor : ControlBase != null ? ControlBase.ForeColor : Color.Black;
 		}
 
 		/// <summary>
@@ -222,8 +205,8 @@ namespace ValvoNia.Classes
 			g.TranslateTransform(center.X, center.Y);
 			g.RotateTransform(rotation);
 			using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-			using (Brush brush = new SolidBrush(LabelColor(label)))
-				g.DrawString(tick.Text, LabelFont(label), brush, 0, 0, format);
+			using (Brush brush = new SolidBrush(ControlForeColor(label.ForeColor)))
+				g.DrawString(tick.Text, ControlFont(label.Font), brush, 0, 0, format);
 			g.Restore(state);
 		}
 

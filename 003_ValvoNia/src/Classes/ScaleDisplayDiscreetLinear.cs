@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
 using ValvoNia.Types;
 
 namespace ValvoNia.Classes
@@ -163,7 +162,7 @@ namespace ValvoNia.Classes
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Font TextActiveFont
 		{
-			get { return m_TextActiveFont ?? (ControlBase == null ? Control.DefaultFont : ControlBase.Font); }
+			get { return ControlFont(m_TextActiveFont); }
 			set
 			{
 				PropertyUpdateDefault("TextActiveFont", value);
@@ -194,7 +193,7 @@ namespace ValvoNia.Classes
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color TextActiveForeColor
 		{
-			get { return AmbientColor(m_TextActiveForeColor); }
+			get { return ControlForeColor(m_TextActiveForeColor); }
 			set
 			{
 				PropertyUpdateDefault("TextActiveForeColor", value);
@@ -225,7 +224,7 @@ namespace ValvoNia.Classes
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Font TextInactiveFont
 		{
-			get { return m_TextInactiveFont ?? (ControlBase == null ? Control.DefaultFont : ControlBase.Font); }
+			get { return ControlFont(m_TextInactiveFont); }
 			set
 			{
 				PropertyUpdateDefault("TextInactiveFont", value);
@@ -256,7 +255,7 @@ namespace ValvoNia.Classes
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color TextInactiveForeColor
 		{
-			get { return AmbientColor(m_TextInactiveForeColor); }
+			get { return ControlForeColor(m_TextInactiveForeColor); }
 			set
 			{
 				PropertyUpdateDefault("TextInactiveForeColor", value);
@@ -266,13 +265,6 @@ namespace ValvoNia.Classes
 					DoPropertyChange(this, "TextInactiveForeColor");
 				}
 			}
-		}
-
-		Color AmbientColor(Color color)
-		{
-			if (!color.IsEmpty)
-				return color;
-			return ControlBase == null ? SystemColors.ControlText : ControlBase.ForeColor;
 		}
 
 		bool ShouldSerializeMarkers()

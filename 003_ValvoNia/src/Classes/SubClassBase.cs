@@ -159,6 +159,22 @@ namespace ValvoNia.Classes
 
 		#endregion
 
+		/// <summary>
+		/// font, or the owning control's Font when it is null.
+		/// </summary>
+		protected Font ControlFont(Font font)
+		{
+			return font ?? (ControlBase != null ? ControlBase.Font : Control.DefaultFont);
+		}
+
+		/// <summary>
+		/// color, or the owning control's ForeColor when it is empty.
+		/// </summary>
+		protected Color ControlForeColor(Color color)
+		{
+			return !color.IsEmpty ? color : ControlBase != null ? ControlBase.ForeColor : SystemColors.ControlText;
+		}
+
 		#region ' Properties '
 
 		bool ShouldSerializeColor()

@@ -470,7 +470,7 @@ namespace ValvoNia.Classes
 
 		Font LabelFont(bool active)
 		{
-			return (active ? FontActive : FontInactive) ?? ControlBase.Font;
+			return ControlFont(active ? FontActive : FontInactive);
 		}
 
 		string Text(int index)
