@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ValvoNia.Instrumentation.Standard;
 using ValvoNia.Types;
 using Xunit;
+using static MAESTROrmanager.Tests.Ui;
 
 namespace MAESTROrmanager.Tests
 {
@@ -15,14 +15,6 @@ namespace MAESTROrmanager.Tests
 	/// </summary>
 	public class DisplayEditTests
 	{
-		/// <summary>
-		/// Calls a protected handler of the control, such as OnKeyPress or OnLostFocus.
-		/// </summary>
-		private static void Call(Control control, string handler, EventArgs e)
-		{
-			control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
 		private static bool Press(Control control, char key)
 		{
 			var e = new KeyPressEventArgs(key);

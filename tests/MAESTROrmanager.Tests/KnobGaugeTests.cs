@@ -8,6 +8,7 @@ using ValvoNia.Instrumentation.Standard;
 using ValvoNia.Interfaces;
 using ValvoNia.Types;
 using Xunit;
+using static MAESTROrmanager.Tests.Ui;
 
 namespace MAESTROrmanager.Tests
 {
@@ -16,18 +17,6 @@ namespace MAESTROrmanager.Tests
 	/// </summary>
 	public class KnobGaugeTests
 	{
-		private static void Call(Control control, string name, EventArgs e)
-		{
-			control.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
-		private static Bitmap Render(Control control)
-		{
-			var bitmap = new Bitmap(control.Width, control.Height);
-			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-			return bitmap;
-		}
-
 		private static MouseEventArgs Mouse(Point center, double angle, int delta = 0)
 		{
 			Point pt = Math2.ToRotatedPoint(angle, 40, center);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
 using Xunit;
+using static MAESTROrmanager.Tests.Ui;
 
 namespace MAESTROrmanager.Tests
 {
@@ -12,13 +13,6 @@ namespace MAESTROrmanager.Tests
 	/// </summary>
 	public class LedTests
 	{
-		private static Bitmap Render(Control control)
-		{
-			var bitmap = new Bitmap(control.Width, control.Height);
-			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-			return bitmap;
-		}
-
 		/// <summary>
 		/// The segments down the bar's centre column, top first: each run of pixels that is not the
 		/// black outline, given by its colour.

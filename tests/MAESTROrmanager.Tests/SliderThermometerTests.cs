@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ValvoNia.Instrumentation.Standard;
 using ValvoNia.Types;
 using Xunit;
+using static MAESTROrmanager.Tests.Ui;
 
 namespace MAESTROrmanager.Tests
 {
@@ -14,18 +14,6 @@ namespace MAESTROrmanager.Tests
 	/// </summary>
 	public class SliderThermometerTests
 	{
-		private static void Call(Control control, string name, EventArgs e)
-		{
-			control.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
-		private static Bitmap Render(Control control)
-		{
-			var bitmap = new Bitmap(control.Width, control.Height);
-			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-			return bitmap;
-		}
-
 		private static MouseEventArgs Mouse(int y, int delta = 0)
 		{
 			return new MouseEventArgs(MouseButtons.Left, 1, 30, y, delta);

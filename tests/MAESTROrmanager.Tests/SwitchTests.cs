@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ValvoNia.Instrumentation.Standard;
 using Xunit;
+using static MAESTROrmanager.Tests.Ui;
 
 namespace MAESTROrmanager.Tests
 {
@@ -12,18 +12,6 @@ namespace MAESTROrmanager.Tests
 	/// </summary>
 	public class SwitchTests
 	{
-		private static Bitmap Render(Control control)
-		{
-			var bitmap = new Bitmap(control.Width, control.Height);
-			control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-			return bitmap;
-		}
-
-		private static void Call(Control control, string handler, object args)
-		{
-			control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new[] { args });
-		}
-
 		private static void Click(Control control, int x, int y)
 		{
 			var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
