@@ -142,6 +142,62 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void KnobSizedBeforeItIsShownFillsItsSize()
+		{
+			using (var form = new Form { ClientSize = new Size(320, 320) })
+			{
+				var knob = new Knob { Size = new Size(300, 300) };
+				form.Controls.Add(knob);
+				form.Show();
+				Assert.InRange(knob.Body.Radius, 100, 149);
+			}
+		}
+
+		[Fact]
+		public void KnobBorderIsDrawnOverItsFace()
+		{
+			using (var knob = new Knob { Size = new Size(160, 130) })
+			{
+				knob.Border.Style = BorderStyleControl.RaisedOuter;
+				using (Bitmap b = Render(knob))
+				{
+					Assert.Equal(SystemColors.ControlLightLight.ToArgb(), b.GetPixel(0, 65).ToArgb());
+					Assert.Equal(SystemColors.ControlDarkDark.ToArgb(), b.GetPixel(159, 65).ToArgb());
+				}
+			}
+		}
+
+		[Fact]
+		public void KnobWithAHiddenScaleGivesItsRoomToTheBody()
+		{
+			using (var knob = new Knob())
+			{
+				knob.CreateControl();
+				knob.Size = new Size(200, 200);
+				int withScale = knob.Body.Radius;
+				knob.ScaleDisplay.Visible = false;
+				Assert.InRange(withScale, 1, 80);
+				Assert.InRange(knob.Body.Radius, 95, 100);
+			}
+		}
+
+		[Fact]
+		public void GaugeOffsetsMoveTheWholeScaleLabelsIncluded()
+		{
+			using (var gauge = new GaugeAngular { Size = new Size(200, 200) })
+			{
+				Bitmap before = Render(gauge);
+				gauge.OffsetX = 20;
+				gauge.OffsetY = 10;
+				using (before)
+				using (Bitmap after = Render(gauge))
+					for (int y = 0; y < 190; y++)
+						for (int x = 0; x < 180; x++)
+							Assert.Equal(before.GetPixel(x, y), after.GetPixel(x + 20, y + 10));
+			}
+		}
+
+		[Fact]
 		public void GaugeValueChangedForwardsFromItsPointers()
 		{
 			using (var gauge = new GaugeAngular())

@@ -35,6 +35,19 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void AutoSizeWidthFollowsTheFontATallerOdometerGets()
+		{
+			using (var odometer = new Odometer { AutoSize = true })
+			{
+				int width = odometer.Width;
+				float size = odometer.Font.Size;
+				odometer.Height *= 2;
+				Assert.InRange(odometer.Font.Size, size * 1.8f, size * 2.2f);
+				Assert.InRange(odometer.Width, width * 1.8, width * 2.2);
+			}
+		}
+
+		[Fact]
 		public void ShowsTheWholeDigitsAndTheTenthOfItsValue()
 		{
 			using (var odometer = NewOdometer())

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
 using ValvoNia.Types;
 using Xunit;
@@ -225,6 +226,33 @@ namespace MAESTROrmanager.Tests
 				Assert.True(tops[0] > tops[1] && tops[1] > tops[2]);
 			}
 		}
+		[Fact]
+		public void EmptyPointerColoursAreTheControlsBackColor()
+		{
+			using (var slider = new Slider { Size = new Size(80, 200) })
+			using (var thermometer = new Thermometer { Size = new Size(70, 200) })
+			{
+				// The slider's solid thumb turns lighter while it is pressed.
+				Render(slider).Dispose();
+				int y = slider.ScaleDisplay.ValueToPixels(slider.Value.AsDouble);
+				Call(slider, "OnMouseDown", Mouse(y));
+				using (Bitmap bitmap = Render(slider))
+					Assert.Equal(iColors.Lighten3(slider.BackColor).ToArgb(), bitmap.GetPixel(80 - slider.Pointer.Width / 2, y).ToArgb());
+				// The thermometer's empty tube above the column is shaded, not left out.
+				thermometer.Value.AsDouble = 0;
+				using (Bitmap bitmap = Render(thermometer))
+				{
+					int top = thermometer.ScaleDisplay.ValueToPixels(100) + 10, run = 0, longest = 0;
+					for (int x = 0; x < bitmap.Width; x++)
+					{
+						run = bitmap.GetPixel(x, top).ToArgb() != thermometer.BackColor.ToArgb() ? run + 1 : 0;
+						longest = Math.Max(longest, run);
+					}
+					Assert.InRange(longest, thermometer.Pointer.TubeWidth - 2, thermometer.Pointer.TubeWidth + 2);
+				}
+			}
+		}
+
 		/// <summary>
 		/// The runs of rows that hold dark label ink, as (first row, row count).
 		/// </summary>

@@ -351,22 +351,29 @@ namespace ValvoNia.Classes
 			}
 		}
 
+		/// <summary>
+		/// Fits the control once it has a handle, which measuring text in ManualSizeFixup needs.
+		/// </summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			DoAutoSize();
+		}
+
+		/// <summary>
+		/// Fits the content to the new size; with AutoSize on, ManualSizeFixup runs unguarded, so
+		/// a change it makes (such as Odometer's font) sizes the control again.
+		/// </summary>
 		protected override void OnResize(EventArgs e)
 		{
 			base.OnResize(e);
-			if (!Loading && !m_InAutoSize)
+			if (AutoSize && !Loading && !m_InAutoSize)
 			{
 				Rectangle inner = InnerRectangle;
-				m_InAutoSize = true;
-				try
-				{
-					ManualSizeFixup(inner.Width, inner.Height);
-				}
-				finally
-				{
-					m_InAutoSize = false;
-				}
+				ManualSizeFixup(inner.Width, inner.Height);
 			}
+			else
+				DoAutoSize();
 			Invalidate();
 		}
 
@@ -375,13 +382,14 @@ namespace ValvoNia.Classes
 		#region ' Paint '
 
 		/// <summary>
-		/// Draws the border, then the control's content through DoPaint over the inner rectangle.
+		/// Draws the control's content through DoPaint over the inner rectangle, then the border,
+		/// so a control that fills its whole area does not cover it.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			Border.Draw(e.Graphics, ClientRectangle);
 			DoPaint(new PaintArgs(e.Graphics, InnerRectangle, BackColor));
+			Border.Draw(e.Graphics, ClientRectangle);
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace ValvoNia.Classes
 		/// </summary>
 		void IKnobBody.Draw(PaintArgs p, Point centerPoint, bool mouseDown)
 		{
-			Color color = !Color.IsEmpty ? Color : ControlBase != null ? ControlBase.BackColor : SystemColors.Control;
+			Color color = Color;
 			Rectangle r = iDraw.GetRadiusRectangle(centerPoint, Radius);
 			BorderSpecial.DrawEllipse(p, r, BevelStyle.Raised, EdgeWidth, color);
 			r.Inflate(-EdgeWidth, -EdgeWidth);

@@ -20,6 +20,7 @@ namespace ValvoNia.Classes
 		int m_Radius;
 		int m_HubRadius;
 		Size m_RequiredSize;
+		// Each label's centre relative to CenterPoint, so the labels follow a centre moved after Generate.
 		readonly List<PointF> m_LabelCenters = new List<PointF>();
 
 		public ScaleDisplayAngular()
@@ -94,6 +95,7 @@ namespace ValvoNia.Classes
 		void IScaleDisplayAngular.Generate(PaintArgs p)
 		{
 			m_LabelCenters.Clear();
+			Ticks.Clear();
 			double ex = Math.Max(m_HubRadius, m_Radius), ey = ex;
 			if (m_Range != null && Visible)
 			{
@@ -120,7 +122,7 @@ namespace ValvoNia.Classes
 				double w = tick.TextSize.Width / 2.0, h = tick.TextSize.Height / 2.0;
 				double depth = Math.Abs(ux * cr + uy * sr) * w + Math.Abs(-ux * sr + uy * cr) * h;
 				double d = BandEnd + ((ScaleTickLabel)tick.Tick).TextMargin + depth;
-				m_LabelCenters.Add(new PointF((float)(m_CenterPoint.X + d * ux), (float)(m_CenterPoint.Y + d * uy)));
+				m_LabelCenters.Add(new PointF((float)(d * ux), (float)(d * uy)));
 				ex = Math.Max(ex, Math.Abs(d * ux) + Math.Abs(cr) * w + Math.Abs(sr) * h);
 				ey = Math.Max(ey, Math.Abs(d * uy) + Math.Abs(sr) * w + Math.Abs(cr) * h);
 			}
@@ -146,7 +148,7 @@ namespace ValvoNia.Classes
 				TickSpan(tick.Tick, TickMajor.Length, out from, out to);
 				DrawTick(p, tick.Tick, Along(angle, BandStart + from, m_CenterPoint), Along(angle, BandStart + to, m_CenterPoint));
 				if (tick.Text != null)
-					DrawLabel(p, tick, m_LabelCenters[i], LabelRotation(angle));
+					DrawLabel(p, tick, m_LabelCenters[i] + new Size(m_CenterPoint), LabelRotation(angle));
 			}
 		}
 

@@ -175,6 +175,14 @@ namespace ValvoNia.Classes
 			return !color.IsEmpty ? color : ControlBase != null ? ControlBase.ForeColor : SystemColors.ControlText;
 		}
 
+		/// <summary>
+		/// color, or the owning control's BackColor when it is empty.
+		/// </summary>
+		Color ControlBackColor(Color color)
+		{
+			return !color.IsEmpty ? color : ControlBase != null ? ControlBase.BackColor : SystemColors.Control;
+		}
+
 		#region ' Properties '
 
 		bool ShouldSerializeColor()
@@ -188,16 +196,16 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// The part's main colour.
+		/// The part's main colour; Empty means the control's BackColor.
 		/// </summary>
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color Color
 		{
-			get { return m_Color; }
+			get { return ControlBackColor(m_Color); }
 			set
 			{
 				PropertyUpdateDefault("Color", value);
-				if (Color != value)
+				if (m_Color != value)
 				{
 					m_Color = value;
 					DoPropertyChange(this, "Color");
@@ -216,16 +224,16 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// The part's background colour.
+		/// The part's background colour; Empty means the control's BackColor.
 		/// </summary>
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color BackColor
 		{
-			get { return m_BackColor; }
+			get { return ControlBackColor(m_BackColor); }
 			set
 			{
 				PropertyUpdateDefault("BackColor", value);
-				if (BackColor != value)
+				if (m_BackColor != value)
 				{
 					m_BackColor = value;
 					DoPropertyChange(this, "BackColor");
