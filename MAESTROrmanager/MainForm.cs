@@ -43,12 +43,12 @@ namespace MAESTROrmanager
 			var odometer = new Odometer { Location = new Point(650, 250), Size = new Size(140, 24) };
 			odometer.Value.AsDouble = 1234.56;
 			var displayDouble = new DisplayDouble { Location = new Point(380, 50), Size = new Size(150, 24) };
-			displayDouble.TextFormatting.UnitsText = "bar";
+			displayDouble.TextFormatting.UnitsText = " bar";
 			displayDouble.Value.AsDouble = 2.4567;
 			var displayInteger = new DisplayInteger { Location = new Point(380, 80), Size = new Size(150, 24) };
 			displayInteger.Value.AsLong = 1234;
 			var editDouble = new EditDouble { Location = new Point(380, 110), Size = new Size(150, 24) };
-			editDouble.TextFormatting.UnitsText = "m3/h";
+			editDouble.TextFormatting.UnitsText = " m3/h";
 			editDouble.Value.AsDouble = 12.5;
 			var editInteger = new EditInteger { Location = new Point(380, 140), Size = new Size(150, 24) };
 			editInteger.TextFormatting.Style = ValvoNia.Types.TextFormatIntegerStyle.Hexadecimal;

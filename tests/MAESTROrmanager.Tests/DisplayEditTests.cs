@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValvoNia.Instrumentation.Standard;
@@ -60,7 +61,7 @@ namespace MAESTROrmanager.Tests
 			using (var display = new DisplayDouble())
 			{
 				display.TextFormatting.PrecisionStyle = style;
-				display.TextFormatting.UnitsText = "bar";
+				display.TextFormatting.UnitsText = " bar";
 				display.Value.AsDouble = 2.4567;
 				Assert.Equal(PixelsOfText(expected), Pixels(display));
 				Assert.NotEqual(PixelsOfText("2.4567"), Pixels(display));
@@ -87,23 +88,73 @@ namespace MAESTROrmanager.Tests
 		{
 			using (var edit = new EditDouble())
 			{
-				edit.TextFormatting.UnitsText = "V";
-				Assert.Equal("0.00 V", edit.Text);
+				edit.TextFormatting.UnitsText = " V";
+				Assert.Equal("0.000 V", edit.Text);
 				var changes = new List<string>();
 				edit.ValueChanged += (s, e) => changes.Add(e.ValueNew + " " + e.UserUpdate);
 				edit.Text = "7.25 v";
 				Assert.True(Press(edit, '\r'));
 				Assert.Equal(7.25, edit.Value.AsDouble);
-				Assert.Equal("7.25 V", edit.Text);
+				Assert.Equal("7.250 V", edit.Text);
+				Assert.Equal("7.250", edit.SelectedText);
 				Assert.Equal(new[] { "7.25 True" }, changes);
 
 				edit.Text = "9";
 				Assert.True(Press(edit, (char)27));
-				Assert.Equal("7.25 V", edit.Text);
+				Assert.Equal("7.250 V", edit.Text);
 				Assert.Equal(7.25, edit.Value.AsDouble);
 
 				edit.Value.AsDouble = 3;
-				Assert.Equal("3.00 V", edit.Text);
+				Assert.Equal("3.000 V", edit.Text);
+			}
+		}
+
+		[Fact]
+		public void EditDoubleKeepsEveryTypedDigitThroughEnterAndLeavingTheBoxAsTheUsersChange()
+		{
+			using (var edit = new EditDouble())
+			{
+				edit.Value.AsDouble = 2.5;
+				Assert.Equal("2.500", edit.Text);
+				var changes = new List<string>();
+				edit.ValueChanged += (s, e) => changes.Add(e.ValueNew + " " + e.UserUpdate);
+				edit.Text = "12345.678";
+				Press(edit, '\r');
+				Call(edit, "OnLostFocus", EventArgs.Empty);
+				Assert.Equal("12345.678", edit.Text);
+				edit.Text = "7";
+				Call(edit, "OnLostFocus", EventArgs.Empty);
+				Assert.Equal(new[] { "12345.678 True", "7 True" }, changes);
+				edit.Value.AsDouble = 0.000123456;
+				Assert.Equal("0.000123", edit.Text);
+			}
+		}
+
+		[Theory]
+		[InlineData(15, 1, "15")]
+		[InlineData(2.4567, 3, "2.46")]
+		[InlineData(12.5, 2, "13")]
+		[InlineData(9.9996, 3, "10.0")]
+		public void SignificantDigitsRoundHalvesAwayAndKeepTheIntegerDigits(double value, int precision, string expected)
+		{
+			using (var knob = new Knob())
+			{
+				knob.ScaleDisplay.TextFormatting.Precision = precision;
+				Assert.Equal(expected, knob.ScaleDisplay.TextFormatting.GetText(value));
+			}
+		}
+
+		[Fact]
+		public void ASetValueIsSavedAndResetPutsBackTheDefault()
+		{
+			using (var display = new DisplayDouble())
+			{
+				PropertyDescriptor value = TypeDescriptor.GetProperties(display)["Value"];
+				Assert.False(value.ShouldSerializeValue(display));
+				display.Value.AsDouble = 5;
+				Assert.True(value.ShouldSerializeValue(display));
+				value.ResetValue(display);
+				Assert.Equal(0, display.Value.AsDouble);
 			}
 		}
 
@@ -118,7 +169,7 @@ namespace MAESTROrmanager.Tests
 				edit.Text = text;
 				Press(edit, '\r');
 				Assert.Equal(1.5, edit.Value.AsDouble);
-				Assert.Equal("1.50", edit.Text);
+				Assert.Equal("1.500", edit.Text);
 			}
 		}
 

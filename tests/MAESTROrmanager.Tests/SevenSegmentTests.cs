@@ -118,7 +118,7 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(37L, "100101")]
-		[InlineData(-5L, "  -101")]
+		[InlineData(-37L, "100101")]
 		[InlineData(64L, ">>>>>>")]
 		public void BinaryShowsBaseTwoDigitsOrOverflowArrows(long value, string expected)
 		{
@@ -131,7 +131,7 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(0xBEEFL, "  BEEF")]
-		[InlineData(-0xA1L, "  -A1")]
+		[InlineData(-0xA1L, "A1")]
 		[InlineData(-0x1000000L, "<<<<<<")]
 		public void HexadecimalShowsBaseSixteenDigitsOrOverflowArrows(long value, string expected)
 		{
@@ -207,7 +207,7 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
-		public void UnlitSegmentsShowOnlyWithShowOffSegmentsInColorOffOrATintOfTheBackColor()
+		public void UnlitSegmentsShowOnlyWithShowOffSegmentsInColorOffOrATintOfColorOn()
 		{
 			using (var display = new SevenSegmentCharacter { Size = new Size(60, 100), Value = Segment7Character.Number1, BackColor = Color.White })
 			{
@@ -225,7 +225,7 @@ namespace MAESTROrmanager.Tests
 						return n;
 					}
 				};
-				Color tint = iColors.ToOffColor(Color.White);
+				Color tint = iColors.ToOffColor(display.Segment.ColorOn);
 				display.Segment.ColorOff = Color.Blue;
 				display.Segment.ColorOffAuto = true;
 				Assert.Equal(0, count(tint));

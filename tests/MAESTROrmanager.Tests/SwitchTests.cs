@@ -66,6 +66,22 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void SwitchSliderValueBeforeChangeHandlerHoldsTheValueInARange()
+		{
+			using (var slider = new SwitchSlider())
+			{
+				Render(slider).Dispose();
+				var raised = new List<int>();
+				slider.ValueBeforeChange += (s, e) => e.ValueNew = System.Math.Min(e.ValueNew, 1);
+				slider.ValueChanged += (s, e) => raised.Add(e.ValueNew);
+				Click(slider, 40, slider.Height / 2);
+				Click(slider, 40, 0);
+				Assert.Equal(1, slider.Value.AsInteger);
+				Assert.Equal(new[] { 1 }, raised);
+			}
+		}
+
+		[Fact]
 		public void SwitchSliderKeysStepByTheStepSizesAndStayWithinTheItems()
 		{
 			using (var slider = new SwitchSlider())

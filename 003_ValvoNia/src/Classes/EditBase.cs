@@ -21,6 +21,7 @@ namespace ValvoNia.Classes
 
 		readonly PropertyDefaults m_Defaults;
 		bool m_UpdateOnLostFocus;
+		ValueBase m_Value;
 
 		protected EditBase()
 		{
@@ -79,11 +80,13 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Registers a part, so its changes reach PropertyChangedHook.
+		/// Registers a part, so its changes reach PropertyChangedHook; the value part is the one that
+		/// leaving the box commits to.
 		/// </summary>
 		protected void AddSubClass(SubClassBase subClass)
 		{
 			m_Defaults.AddSubClass(subClass, this);
+			m_Value = subClass as ValueBase ?? m_Value;
 		}
 
 		/// <summary>
@@ -200,7 +203,12 @@ namespace ValvoNia.Classes
 		{
 			base.OnLostFocus(e);
 			if (UpdateOnLostFocus)
+			{
+				// Leaving commits as Enter does: as the user's change.
+				m_Value.BeginUserUpdate();
 				UpdateValue();
+				m_Value.EndUserUpdate();
+			}
 		}
 
 		#endregion

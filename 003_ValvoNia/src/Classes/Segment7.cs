@@ -104,7 +104,7 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// When on, unlit segments take a dim tone of the control's back colour instead of ColorOff.
+		/// When on, unlit segments take a dim tone of ColorOn instead of ColorOff.
 		/// </summary>
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public bool ColorOffAuto
@@ -248,7 +248,7 @@ namespace ValvoNia.Classes
 			float s = Math.Max(0, Separation) * scale;
 			float x0 = r.Left + (r.Width - width) / 2, y0 = r.Top, x1 = x0 + width, y1 = r.Top + r.Height;
 			float yMid = (y0 + y1) / 2, xMid = (x0 + x1) / 2;
-			Color off = ColorOffAuto ? iColors.ToOffColor(p.ControlBackColor) : ColorOff;
+			Color off = ColorOffAuto ? iColors.ToOffColor(ColorOn) : ColorOff;
 			using (Brush on = p.Graphics.Brush(ColorOn), offBrush = p.Graphics.Brush(off))
 			{
 				if (character == Segment7Character.Dot)

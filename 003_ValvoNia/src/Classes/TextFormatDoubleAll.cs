@@ -118,7 +118,7 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Units written after the number, separated by a space.
+		/// Units appended to the number as they are; a space before them is part of the text.
 		/// </summary>
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public string UnitsText
@@ -179,7 +179,7 @@ namespace ValvoNia.Classes
 			int precision = Math.Max(0, Precision);
 			string text = exponential ? GetExponentialText(value, precision, culture) : GetFixedText(value, precision, culture);
 			if (Style != TextFormatDoubleStyle.NoUnits && !string.IsNullOrEmpty(UnitsText))
-				text += " " + UnitsText;
+				text += UnitsText;
 			return text;
 		}
 
@@ -202,14 +202,15 @@ namespace ValvoNia.Classes
 				case PrecisionStyle.Both:
 					string decimals = value.ToString("F" + precision, culture);
 					string significant = GetSignificantText(value, precision, culture);
-					return significant.Length < decimals.Length ? significant : decimals;
+					return significant.Length > decimals.Length ? significant : decimals;
 				default:
 					return value.ToString("F" + precision, culture);
 			}
 		}
 
 		/// <summary>
-		/// The value rounded to digits significant digits (at least one), without exponent.
+		/// The value rounded, halves away from zero as "F" does, to digits significant digits (at
+		/// least one), without exponent; the integer digits are always kept.
 		/// </summary>
 		static string GetSignificantText(double value, int digits, CultureInfo culture)
 		{
@@ -217,10 +218,11 @@ namespace ValvoNia.Classes
 			if (value == 0 || double.IsNaN(value) || double.IsInfinity(value))
 				return value.ToString("F" + (digits - 1), culture);
 			int decimals = digits - 1 - (int)Math.Floor(Math.Log10(Math.Abs(value)));
-			if (decimals >= 0)
-				return Math.Round(value, Math.Min(decimals, 15)).ToString("F" + decimals, culture);
-			double scale = Math.Pow(10, -decimals);
-			return (Math.Round(value / scale) * scale).ToString("F0", culture);
+			string text = value.ToString("F" + Math.Max(0, decimals), culture);
+			// A carry (9.9996 to 10.00) adds an integer digit, so one decimal fewer keeps the count.
+			if (decimals > 0 && Math.Abs(double.Parse(text, culture)) >= Math.Pow(10, digits - decimals))
+				text = value.ToString("F" + (decimals - 1), culture);
+			return text;
 		}
 	}
 }

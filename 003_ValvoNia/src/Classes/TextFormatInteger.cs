@@ -76,11 +76,13 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// The value as text in Style's base, zero-padded to FixedLength.
+		/// The value as text in Style's base, its digits zero-padded to FixedLength, after a minus
+		/// sign when negative.
 		/// </summary>
 		public string GetText(long value)
 		{
-			return ToString(value, Style, FixedLength, LeadingStyle.Zero);
+			string text = ToString(value, Style, FixedLength, LeadingStyle.Zero);
+			return value < 0 && Style != TextFormatIntegerStyle.Decimal ? "-" + text : text;
 		}
 
 		/// <summary>
@@ -101,14 +103,15 @@ namespace ValvoNia.Classes
 
 		/// <summary>
 		/// The value in the style's base: the digits of its magnitude, after a minus sign when
-		/// negative, padded to length with zeros (after the sign) or spaces (before it).
+		/// negative and decimal, padded to length with zeros (after the sign) or spaces (before it).
+		/// The other bases write no sign, so a negative value fills as many cells as a positive one.
 		/// </summary>
 		public static string ToString(long value, TextFormatIntegerStyle style, int length, LeadingStyle leadingStyle)
 		{
 			string digits = value == long.MinValue && style == TextFormatIntegerStyle.Decimal
 				? value.ToString(CultureInfo.InvariantCulture).Substring(1)
 				: Convert.ToString(value < 0 ? -value : value, ToBase(style)).ToUpperInvariant();
-			string sign = value < 0 ? "-" : "";
+			string sign = value < 0 && style == TextFormatIntegerStyle.Decimal ? "-" : "";
 			if (leadingStyle == LeadingStyle.Zero)
 				return sign + digits.PadLeft(Math.Max(0, length - sign.Length), '0');
 			return (sign + digits).PadLeft(length, ' ');

@@ -42,7 +42,7 @@ namespace ValvoNia.Classes
 	public class ValueEventArgs<T> : EventArgs
 	{
 		readonly T m_ValueOld;
-		readonly T m_ValueNew;
+		T m_ValueNew;
 		readonly bool m_UserUpdate;
 
 		public ValueEventArgs(T valueOld, T valueNew, bool userUpdate)
@@ -61,11 +61,13 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// The value after the change.
+		/// The value after the change; a Changing handler may set it to change the value about to
+		/// be set (to hold it inside a range, say).
 		/// </summary>
 		public T ValueNew
 		{
 			get { return m_ValueNew; }
+			set { m_ValueNew = value; }
 		}
 
 		/// <summary>

@@ -26,6 +26,14 @@ namespace ValvoNia.Classes
 			DoCreate();
 		}
 
+		/// <summary>
+		/// Records the starting value as the default, so a value set later is saved and reset.
+		/// </summary>
+		protected override void SetDefaults()
+		{
+			AsDateTime = System.DateTime.MinValue;
+		}
+
 		bool ShouldSerializeAsDateTime()
 		{
 			return PropertyShouldSerialize("AsDateTime");
@@ -51,7 +59,10 @@ namespace ValvoNia.Classes
 					ValueDateTimeEventArgs e = new ValueDateTimeEventArgs(m_AsDateTime, value, UserUpdate);
 					if (Changing != null)
 						Changing(this, e);
-					m_AsDateTime = value;
+					// A Changing handler that put back the old value leaves nothing to change.
+					if (Equals(m_AsDateTime, e.ValueNew))
+						return;
+					m_AsDateTime = e.ValueNew;
 					if (Changed != null)
 						Changed(this, e);
 					DoPropertyChange(this, "AsDateTime");

@@ -26,6 +26,14 @@ namespace ValvoNia.Classes
 			DoCreate();
 		}
 
+		/// <summary>
+		/// Records the starting value as the default, so a value set later is saved and reset.
+		/// </summary>
+		protected override void SetDefaults()
+		{
+			AsDouble = 0;
+		}
+
 		bool ShouldSerializeAsDouble()
 		{
 			return PropertyShouldSerialize("AsDouble");
@@ -51,7 +59,10 @@ namespace ValvoNia.Classes
 					ValueDoubleEventArgs e = new ValueDoubleEventArgs(m_AsDouble, value, UserUpdate);
 					if (Changing != null)
 						Changing(this, e);
-					m_AsDouble = value;
+					// A Changing handler that put back the old value leaves nothing to change.
+					if (Equals(m_AsDouble, e.ValueNew))
+						return;
+					m_AsDouble = e.ValueNew;
 					if (Changed != null)
 						Changed(this, e);
 					DoPropertyChange(this, "AsDouble");

@@ -26,6 +26,14 @@ namespace ValvoNia.Classes
 			DoCreate();
 		}
 
+		/// <summary>
+		/// Records the starting value as the default, so a value set later is saved and reset.
+		/// </summary>
+		protected override void SetDefaults()
+		{
+			AsInteger = 0;
+		}
+
 		bool ShouldSerializeAsInteger()
 		{
 			return PropertyShouldSerialize("AsInteger");
@@ -51,7 +59,10 @@ namespace ValvoNia.Classes
 					ValueIntegerEventArgs e = new ValueIntegerEventArgs(m_AsInteger, value, UserUpdate);
 					if (Changing != null)
 						Changing(this, e);
-					m_AsInteger = value;
+					// A Changing handler that put back the old value leaves nothing to change.
+					if (Equals(m_AsInteger, e.ValueNew))
+						return;
+					m_AsInteger = e.ValueNew;
 					if (Changed != null)
 						Changed(this, e);
 					DoPropertyChange(this, "AsInteger");

@@ -26,6 +26,14 @@ namespace ValvoNia.Classes
 			DoCreate();
 		}
 
+		/// <summary>
+		/// Records the starting value as the default, so a value set later is saved and reset.
+		/// </summary>
+		protected override void SetDefaults()
+		{
+			AsLong = 0;
+		}
+
 		bool ShouldSerializeAsLong()
 		{
 			return PropertyShouldSerialize("AsLong");
@@ -51,7 +59,10 @@ namespace ValvoNia.Classes
 					ValueLongEventArgs e = new ValueLongEventArgs(m_AsLong, value, UserUpdate);
 					if (Changing != null)
 						Changing(this, e);
-					m_AsLong = value;
+					// A Changing handler that put back the old value leaves nothing to change.
+					if (Equals(m_AsLong, e.ValueNew))
+						return;
+					m_AsLong = e.ValueNew;
 					if (Changed != null)
 						Changed(this, e);
 					DoPropertyChange(this, "AsLong");

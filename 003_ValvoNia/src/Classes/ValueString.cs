@@ -26,6 +26,14 @@ namespace ValvoNia.Classes
 			DoCreate();
 		}
 
+		/// <summary>
+		/// Records the starting value as the default, so a value set later is saved and reset.
+		/// </summary>
+		protected override void SetDefaults()
+		{
+			AsString = null;
+		}
+
 		bool ShouldSerializeAsString()
 		{
 			return PropertyShouldSerialize("AsString");
@@ -51,7 +59,10 @@ namespace ValvoNia.Classes
 					ValueStringEventArgs e = new ValueStringEventArgs(m_AsString, value, UserUpdate);
 					if (Changing != null)
 						Changing(this, e);
-					m_AsString = value;
+					// A Changing handler that put back the old value leaves nothing to change.
+					if (Equals(m_AsString, e.ValueNew))
+						return;
+					m_AsString = e.ValueNew;
 					if (Changed != null)
 						Changed(this, e);
 					DoPropertyChange(this, "AsString");
