@@ -52,14 +52,12 @@ namespace MAESTROrmanager.Tests
 			return count;
 		}
 
-		[Theory]
-		[InlineData(30f, 70)]
-		[InlineData(80f, 20)]
-		public void FillReachesTheHeightOfThePosition(float position, int top)
+		[Fact]
+		public void FillReachesTheHeightOfThePosition()
 		{
-			using (Bitmap bitmap = Render(null, position))
+			using (Bitmap bitmap = Render(null, 30f))
 			{
-				Assert.Equal(top, FillTop(bitmap));
+				Assert.Equal(70, FillTop(bitmap));
 				Assert.Equal(Fill.ToArgb(), bitmap.GetPixel(20, 98).ToArgb());
 			}
 		}

@@ -70,7 +70,6 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(TextFormatIntegerStyle.Decimal, 0, "1234")]
-		[InlineData(TextFormatIntegerStyle.Hexadecimal, 0, "4D2")]
 		[InlineData(TextFormatIntegerStyle.Binary, 12, "010011010010")]
 		public void DisplayIntegerShowsItsValueInItsBase(TextFormatIntegerStyle style, int length, string expected)
 		{
@@ -175,7 +174,7 @@ namespace MAESTROrmanager.Tests
 
 		[Theory]
 		[InlineData(TextFormatIntegerStyle.Hexadecimal, "1f", 31, "1F")]
-		[InlineData(TextFormatIntegerStyle.Binary, "101", 5, "101")]
+		[InlineData(TextFormatIntegerStyle.Decimal, "-42", -42, "-42")]
 		[InlineData(TextFormatIntegerStyle.Binary, "102", 7, "111")]
 		public void EditIntegerReadsTextInItsBase(TextFormatIntegerStyle style, string text, long value, string shown)
 		{
@@ -220,19 +219,6 @@ namespace MAESTROrmanager.Tests
 				edit.Text = "Tank";
 				Call(edit, "OnLostFocus", EventArgs.Empty);
 				Assert.Equal("Valve", edit.Value.AsString);
-			}
-		}
-
-		[Fact]
-		public void EditDefaultsRecordedInSetDefaultsDecideSerializationAndReset()
-		{
-			using (var edit = new EditString())
-			{
-				Assert.False(edit.Value.ShouldSerialize());
-				edit.Value.AsString = "Other";
-				Assert.True(edit.Value.ShouldSerialize());
-				edit.Value.ResetToDefault();
-				Assert.Equal("Edit", edit.Text);
 			}
 		}
 

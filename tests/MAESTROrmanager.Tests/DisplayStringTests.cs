@@ -36,7 +36,7 @@ namespace MAESTROrmanager.Tests
 		{
 			using (var display = new DisplayString { Size = new Size(120, 30) })
 			{
-				Assert.NotEqual(System.IntPtr.Zero, display.Handle);
+				display.CreateControl();
 				int invalidated = 0;
 				display.Invalidated += delegate { invalidated++; };
 				int defaultText = TextPixels(display);

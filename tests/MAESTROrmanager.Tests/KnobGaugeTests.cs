@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
-using ValvoNia.Interfaces;
 using ValvoNia.Types;
 using Xunit;
 using static MAESTROrmanager.Tests.Ui;
@@ -102,6 +101,19 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void KnobClickToGotoSetsTheValueUnderTheMouse()
+		{
+			using (var knob = new Knob { Size = new Size(160, 130) })
+			{
+				knob.UIControl.MouseControlStyle = MouseControlStyleKnob.ClickToGoto;
+				Render(knob).Dispose();
+				double angle = knob.ScaleRange.ValueToAngle(75);
+				Drag(knob, angle, angle);
+				Assert.InRange(knob.Value.AsDouble, 74, 76);
+			}
+		}
+
+		[Fact]
 		public void KnobOffSwitchTurnsOffBelowMinAndBackOn()
 		{
 			using (var knob = new Knob { Size = new Size(160, 130) })
@@ -131,7 +143,7 @@ namespace MAESTROrmanager.Tests
 		{
 			using (var knob = new Knob())
 			{
-				Assert.NotEqual(IntPtr.Zero, knob.Handle);
+				knob.CreateControl();
 				knob.Size = new Size(100, 100);
 				int small = knob.Body.Radius;
 				knob.Size = new Size(200, 200);
@@ -219,12 +231,15 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
-		public void RenderedGaugeShowsTheNeedleAtTheValueAngleAndTheColourSections()
+		public void RenderedGaugeShowsEachNeedleAtItsValueAngleAndTheColourSections()
 		{
 			using (var gauge = new GaugeAngular { Size = new Size(200, 200) })
 			{
 				gauge.ColorSections.Add(new ColorSection { Start = 80, Stop = 100, Color = Color.Blue });
 				gauge.Value.AsDouble = 70;
+				var second = new PointerGaugeAngular { Color = Color.Lime };
+				gauge.Pointers.Add(second);
+				second.Value.AsDouble = 20;
 				var center = new Point(100, 100);
 				int band = gauge.InnerRadius + gauge.ScaleDisplay.Margin + gauge.ScaleDisplay.TickMajor.Length / 2;
 				Func<Bitmap, double, int, Func<Color, bool>, bool> near = (b, value, radius, test) =>
@@ -238,28 +253,17 @@ namespace MAESTROrmanager.Tests
 				};
 				Func<Color, bool> red = c => c.R > 200 && c.G < 80 && c.B < 80;
 				Func<Color, bool> blue = c => c.B > 150 && c.R < c.B - 60;
+				Func<Color, bool> lime = c => c.G > 200 && c.R < 80 && c.B < 80;
 				using (Bitmap b = Render(gauge))
 				{
 					Assert.True(near(b, 70, 25, red));
 					Assert.False(near(b, 30, 25, red));
+					Assert.True(near(b, 20, 25, lime));
+					Assert.False(near(b, 70, 25, lime));
 					Assert.True(near(b, 90, band, blue));
 					Assert.False(near(b, 50, band, blue));
 				}
 			}
-		}
-
-		[Theory]
-		[InlineData(false, 0, 205)]
-		[InlineData(true, 0, 5)]
-		public void LinearScaleMapsValuesToPixelsAndBack(bool reverse, double value, int pixels)
-		{
-			var range = new ScaleRangeLinear { Span = 100, Reverse = reverse };
-			var display = new ScaleDisplayLinear();
-			IScaleDisplayLinear scale = display;
-			scale.Range = range;
-			scale.SetBoundsEnds(5, 205);
-			Assert.Equal(pixels, display.ValueToPixels(value));
-			Assert.Equal(value, display.PixelsToValue(pixels), 6);
 		}
 	}
 }

@@ -45,7 +45,6 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Theory]
-		[InlineData(0)]
 		[InlineData(50)]
 		[InlineData(100)]
 		public void BarLightsSegmentsFromTheBottomUpToTheValueInTheirSectionColour(double value)

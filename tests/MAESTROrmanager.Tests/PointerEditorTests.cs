@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using ValvoNia.Classes;
@@ -8,7 +10,8 @@ using Xunit;
 namespace MAESTROrmanager.Tests
 {
 	/// <summary>
-	/// The angular pointer collection editor working on a real gauge's pointers.
+	/// The pointer collection editors: the angular one on a real gauge's pointers, the linear one on
+	/// a list.
 	/// </summary>
 	public class PointerEditorTests
 	{
@@ -25,6 +28,7 @@ namespace MAESTROrmanager.Tests
 				Button add = editor.Controls.OfType<Button>().Single(b => b.Text == "Add");
 				Button remove = editor.Controls.OfType<Button>().Single(b => b.Text == "Remove");
 				Panel page = editor.Controls.OfType<Panel>().Single();
+				Func<string[]> captions = () => editor.Controls.OfType<Label>().Select(l => l.Text).ToArray();
 
 				add.PerformClick();
 				Assert.Equal(2, gauge.Pointers.Count);
@@ -33,11 +37,31 @@ namespace MAESTROrmanager.Tests
 				var shown = Assert.IsType<PointerGaugeAngularEditorPlugIn>(page.Controls.Cast<Control>().Single());
 				Assert.Same(pointer, shown.EditObject);
 				Assert.Same(pointer, shown.Grid.SelectedObject);
+				Assert.Equal(new[] { "Pointer Collection Editor", "Pointer" }, captions());
 
 				remove.PerformClick();
 				Assert.Equal(1, gauge.Pointers.Count);
 				Assert.Equal(1, removed);
 				Assert.DoesNotContain(pointer, gauge.Pointers.Cast<PointerGaugeAngular>());
+			}
+		}
+
+		[Fact]
+		public void LinearEditorAddsShowsAndRemovesPointers()
+		{
+			using (var editor = new PointerGaugeLinearCollectionEditorPlugIn())
+			{
+				var pointers = new ArrayList { new PointerGaugeLinear() };
+				editor.EditObject = pointers;
+				ListBox list = editor.Controls.OfType<ListBox>().Single();
+				Assert.Equal(new object[] { "0: PointerGaugeLinear" }, list.Items.Cast<object>());
+				editor.Controls.OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+				Assert.Equal(2, list.Items.Count);
+				var shown = Assert.IsType<PointerGaugeLinearEditorPlugIn>(editor.Controls.OfType<Panel>().Single().Controls.Cast<Control>().Single());
+				Assert.Same(pointers[1], shown.Grid.SelectedObject);
+				editor.Controls.OfType<Button>().Single(b => b.Text == "Remove").PerformClick();
+				Assert.Single(pointers);
+				Assert.Single(list.Items);
 			}
 		}
 	}

@@ -207,6 +207,18 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void ClockWithAutoUpdateFollowsTheSystemClock()
+		{
+			using (var clock = new SevenSegmentClock { AutoUpdate = true })
+			{
+				DateTime until = DateTime.Now.AddSeconds(3);
+				while (clock.Value.AsDateTime == DateTime.MinValue && DateTime.Now < until)
+					System.Windows.Forms.Application.DoEvents();
+				Assert.InRange(clock.Value.AsDateTime, DateTime.Now.AddSeconds(-2), DateTime.Now);
+			}
+		}
+
+		[Fact]
 		public void UnlitSegmentsShowOnlyWithShowOffSegmentsInColorOffOrATintOfColorOn()
 		{
 			using (var display = new SevenSegmentCharacter { Size = new Size(60, 100), Value = Segment7Character.Number1, BackColor = Color.White })

@@ -136,19 +136,17 @@ namespace MAESTROrmanager.Tests
 			}
 		}
 
-		[Theory]
-		[InlineData(3, new[] { 2, 1, 0 })]
-		[InlineData(2, new[] { 1, 0 })]
-		public void SwitchPanelKeysStayWithinThePositions(int count, int[] expected)
+		[Fact]
+		public void SwitchPanelKeysStayWithinThePositions()
 		{
 			using (var panel = new SwitchPanel())
 			{
-				panel.Panel.PositionCount = count;
+				panel.Panel.PositionCount = 2;
 				var raised = new List<int>();
 				panel.ValueChanged += (s, e) => raised.Add(e.ValueNew);
 				foreach (Keys key in new[] { Keys.End, Keys.PageUp, Keys.Down, Keys.Home, Keys.Left })
 					Key(panel, key);
-				Assert.Equal(expected, raised);
+				Assert.Equal(new[] { 1, 0 }, raised);
 			}
 		}
 

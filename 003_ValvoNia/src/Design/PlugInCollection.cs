@@ -9,12 +9,15 @@ namespace ValvoNia.Design
 	/// <summary>
 	/// An editor page for a collection (handed as its EditObject, an IList): lists the items, adds
 	/// a new item of the type chosen from Types, removes the selected one, and shows beside the
-	/// list the page GetClassPlugIn picks for the selected item. Adding and removing go through the
-	/// collection, so its own add and remove handling runs.
+	/// list the page GetClassPlugIn picks for the selected item. The editor's Title is shown over the
+	/// list and the page's Title over the page. Adding and removing go through the collection, so
+	/// its own add and remove handling runs.
 	/// </summary>
 	[DesignerCategory("code"), ToolboxItem(false)]
 	public abstract class PlugInCollection : PlugInStandard
 	{
+		readonly Label m_Caption = new Label();
+		readonly Label m_PageCaption = new Label();
 		readonly ListBox m_Items = new ListBox();
 		readonly ComboBox m_NewType = new ComboBox();
 		readonly Button m_Add = new Button();
@@ -24,7 +27,10 @@ namespace ValvoNia.Design
 
 		protected PlugInCollection()
 		{
-			m_Items.SetBounds(4, 4, 150, 200);
+			m_Caption.SetBounds(4, 4, 150, 16);
+			m_PageCaption.SetBounds(160, 4, 236, 16);
+			m_PageCaption.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			m_Items.SetBounds(4, 22, 150, 182);
 			m_Items.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
 			m_Items.SelectedIndexChanged += delegate { ShowSelected(); };
 			m_NewType.SetBounds(4, 210, 150, 21);
@@ -38,10 +44,10 @@ namespace ValvoNia.Design
 			m_Remove.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			m_Remove.Text = "Remove";
 			m_Remove.Click += delegate { RemoveItem(); };
-			m_Page.SetBounds(160, 4, 236, 256);
+			m_Page.SetBounds(160, 22, 236, 238);
 			m_Page.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			Size = new Size(400, 264);
-			Controls.AddRange(new Control[] { m_Items, m_NewType, m_Add, m_Remove, m_Page });
+			Controls.AddRange(new Control[] { m_Caption, m_PageCaption, m_Items, m_NewType, m_Add, m_Remove, m_Page });
 			foreach (Type type in Types)
 				m_NewType.Items.Add(type.Name);
 			if (m_NewType.Items.Count > 0)
@@ -120,6 +126,8 @@ namespace ValvoNia.Design
 
 		void ShowSelected()
 		{
+			m_Caption.Text = Title;
+			m_PageCaption.Text = "";
 			m_Page.Controls.Clear();
 			int index = m_Items.SelectedIndex;
 			if (Collection == null || index < 0)
@@ -132,6 +140,7 @@ namespace ValvoNia.Design
 				page.EditObject = item;
 				page.Dock = DockStyle.Fill;
 				m_Page.Controls.Add(page);
+				m_PageCaption.Text = page.Title;
 			}
 		}
 	}
