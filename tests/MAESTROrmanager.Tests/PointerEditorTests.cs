@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +27,6 @@ namespace MAESTROrmanager.Tests
 				Button add = editor.Controls.OfType<Button>().Single(b => b.Text == "Add");
 				Button remove = editor.Controls.OfType<Button>().Single(b => b.Text == "Remove");
 				Panel page = editor.Controls.OfType<Panel>().Single();
-				Func<string[]> captions = () => editor.Controls.OfType<Label>().Select(l => l.Text).ToArray();
 
 				add.PerformClick();
 				Assert.Equal(2, gauge.Pointers.Count);
@@ -37,7 +35,7 @@ namespace MAESTROrmanager.Tests
 				var shown = Assert.IsType<PointerGaugeAngularEditorPlugIn>(page.Controls.Cast<Control>().Single());
 				Assert.Same(pointer, shown.EditObject);
 				Assert.Same(pointer, shown.Grid.SelectedObject);
-				Assert.Equal(new[] { "Pointer Collection Editor", "Pointer" }, captions());
+				Assert.Equal(new[] { "Pointer Collection Editor", "Pointer" }, editor.Controls.OfType<Label>().Select(l => l.Text));
 
 				remove.PerformClick();
 				Assert.Equal(1, gauge.Pointers.Count);

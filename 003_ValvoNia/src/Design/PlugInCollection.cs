@@ -94,6 +94,7 @@ namespace ValvoNia.Design
 
 		protected override void OnEditObjectChanged()
 		{
+			m_Caption.Text = Title;
 			RefreshItems(-1);
 		}
 
@@ -126,7 +127,6 @@ namespace ValvoNia.Design
 
 		void ShowSelected()
 		{
-			m_Caption.Text = Title;
 			m_PageCaption.Text = "";
 			m_Page.Controls.Clear();
 			int index = m_Items.SelectedIndex;
