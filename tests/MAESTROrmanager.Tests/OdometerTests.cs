@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using ValvoNia.Instrumentation.Standard;
 using Xunit;
 
@@ -35,15 +37,29 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
-		public void AutoSizeWidthFollowsTheFontATallerOdometerGets()
+		public void AutoSizedOdometerOnAFormScalesItsFontToANewHeightAndKeepsItsAutoSize()
 		{
-			using (var odometer = new Odometer { AutoSize = true })
+			using (var form = new Form { ClientSize = new Size(900, 600) })
 			{
+				var odometer = new Odometer { AutoSize = true };
+				form.Controls.Add(odometer);
+				form.Show();
+				Application.DoEvents();
 				int width = odometer.Width;
 				float size = odometer.Font.Size;
 				odometer.Height *= 2;
+				Size fitted = odometer.Size;
+				for (int i = 0; i < 10; i++)
+				{
+					Application.DoEvents();
+					Thread.Sleep(50);
+				}
 				Assert.InRange(odometer.Font.Size, size * 1.8f, size * 2.2f);
 				Assert.InRange(odometer.Width, width * 1.8, width * 2.2);
+				Assert.Equal(fitted, odometer.Size);
+				odometer.Width = 400;
+				Application.DoEvents();
+				Assert.Equal(fitted, odometer.Size);
 			}
 		}
 

@@ -25,6 +25,8 @@ namespace ValvoNia.Classes
 		bool m_IsKeyDown;
 		int m_MouseDownY;
 		bool m_InAutoSize;
+		Size m_AutoSizeSize;
+		Size m_FittedSize;
 		Timer m_AnimationTimer;
 
 		protected ControlBase()
@@ -320,8 +322,9 @@ namespace ValvoNia.Classes
 					if (!size.IsEmpty)
 					{
 						int inset = 2 * (Border.Thickness + SpecialOffset);
-						Size = new Size(size.Width > 0 ? size.Width + inset : Width,
+						m_AutoSizeSize = new Size(size.Width > 0 ? size.Width + inset : Width,
 							size.Height > 0 ? size.Height + inset : Height);
+						Size = m_AutoSizeSize;
 					}
 				}
 				else
@@ -361,19 +364,21 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Fits the content to the new size; with AutoSize on, ManualSizeFixup runs unguarded, so
-		/// a change it makes (such as Odometer's font) sizes the control again.
+		/// Fits the content to the new size. With AutoSize on, ManualSizeFixup first fits the
+		/// content (such as Odometer's font) to a size that the control neither gave itself nor
+		/// fitted already, as a late resize notice may bring either again; the control then
+		/// ends at its auto size.
 		/// </summary>
 		protected override void OnResize(EventArgs e)
 		{
 			base.OnResize(e);
-			if (AutoSize && !Loading && !m_InAutoSize)
+			if (AutoSize && !Loading && !m_InAutoSize && Size != m_AutoSizeSize && Size != m_FittedSize)
 			{
+				m_FittedSize = Size;
 				Rectangle inner = InnerRectangle;
 				ManualSizeFixup(inner.Width, inner.Height);
 			}
-			else
-				DoAutoSize();
+			DoAutoSize();
 			Invalidate();
 		}
 
