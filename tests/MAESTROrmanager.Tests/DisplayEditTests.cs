@@ -105,6 +105,13 @@ namespace MAESTROrmanager.Tests
 
 				edit.Value.AsDouble = 3;
 				Assert.Equal("3.000 V", edit.Text);
+
+				// An afternoon time reads back as itself, not twelve hours earlier.
+				edit.TextFormatting.Style = TextFormatDoubleStyle.DateTime;
+				double afternoon = DateTime.Today.AddHours(15.5).ToOADate();
+				edit.Value.AsDouble = afternoon;
+				Assert.True(Press(edit, '\r'));
+				Assert.Equal(afternoon, edit.Value.AsDouble, 6);
 			}
 		}
 

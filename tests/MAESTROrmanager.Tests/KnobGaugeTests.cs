@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
+using ValvoNia.Interfaces;
 using ValvoNia.Types;
 using Xunit;
 using static MAESTROrmanager.Tests.Ui;
@@ -162,6 +163,9 @@ namespace MAESTROrmanager.Tests
 				form.Controls.Add(knob);
 				form.Show();
 				Assert.InRange(knob.Body.Radius, 100, 149);
+				Render(knob).Dispose();
+				Size required = ((IScaleDisplayAngular)knob.ScaleDisplay).RequiredSize;
+				Assert.True(required.Width < 300 && required.Height < 300, required.ToString());
 			}
 		}
 

@@ -82,6 +82,9 @@ namespace MAESTROrmanager.Tests
 				int[][] tenth = Cell(odometer, 1234.5, 0);
 				Assert.Equal(Cell(odometer, 0.5, 0), tenth);
 				Assert.NotEqual(Cell(odometer, 1234.0, 0), tenth);
+				// Below zero the wheels wind back like a mechanical counter's: -0.5 shows 9999.5.
+				for (int fromRight = 0; fromRight <= 4; fromRight++)
+					Assert.Equal(Cell(odometer, 9999.5, fromRight), Cell(odometer, -0.5, fromRight));
 			}
 		}
 

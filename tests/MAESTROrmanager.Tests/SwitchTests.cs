@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using ValvoNia.Classes;
 using ValvoNia.Instrumentation.Standard;
+using ValvoNia.Types;
 using Xunit;
 using static MAESTROrmanager.Tests.Ui;
 
@@ -78,6 +80,21 @@ namespace MAESTROrmanager.Tests
 				Click(slider, 40, 0);
 				Assert.Equal(1, slider.Value.AsInteger);
 				Assert.Equal(new[] { 1 }, raised);
+			}
+		}
+
+		[Fact]
+		public void SwitchSliderDragWithMoreItemsThanScalePixelsMovesOneItemAPixel()
+		{
+			using (var slider = new SwitchSlider())
+			{
+				for (int i = 0; i < 200; i++)
+					slider.Items.Add(new ScaleDiscreetItem("i" + i));
+				slider.UIControl.MouseControlStyle = MouseControlStyleSwitchSlider.DragToDestination;
+				Render(slider).Dispose();
+				Call(slider, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 60, 0));
+				Call(slider, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, 40, 50, 0));
+				Assert.Equal(10, slider.Value.AsInteger);
 			}
 		}
 

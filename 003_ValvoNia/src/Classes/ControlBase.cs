@@ -387,13 +387,16 @@ namespace ValvoNia.Classes
 		#region ' Paint '
 
 		/// <summary>
-		/// Draws the control's content through DoPaint over the inner rectangle, then the border,
-		/// so a control that fills its whole area does not cover it.
+		/// Draws the control's content through DoPaint over the inner rectangle, freeing the brushes
+		/// and pens it made, then the border, so a control that fills its whole area does not
+		/// cover it.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			DoPaint(new PaintArgs(e.Graphics, InnerRectangle, BackColor));
+			PaintArgs p = new PaintArgs(e.Graphics, InnerRectangle, BackColor);
+			using (p.Graphics)
+				DoPaint(p);
 			Border.Draw(e.Graphics, ClientRectangle);
 		}
 

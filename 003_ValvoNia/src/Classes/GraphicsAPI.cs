@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
@@ -9,11 +10,13 @@ namespace ValvoNia.Classes
 {
 	/// <summary>
 	/// The drawing calls the controls and their parts paint with, around a Graphics. Angles are
-	/// in degrees, 0 pointing up and growing clockwise, as Math2 uses them.
+	/// in degrees, 0 pointing up and growing clockwise, as Math2 uses them. The brushes and pens
+	/// it hands out are its own, freed by Dispose when the paint ends.
 	/// </summary>
-	public class GraphicsAPI
+	public class GraphicsAPI : IDisposable
 	{
 		readonly Graphics m_Graphics;
+		readonly List<IDisposable> m_Made = new List<IDisposable>();
 
 		public GraphicsAPI(Graphics g)
 		{
@@ -45,7 +48,7 @@ namespace ValvoNia.Classes
 		/// </summary>
 		public Brush Brush(Color color)
 		{
-			return new SolidBrush(color);
+			return Keep(new SolidBrush(color));
 		}
 
 		/// <summary>
@@ -53,7 +56,23 @@ namespace ValvoNia.Classes
 		/// </summary>
 		public Pen Pen(Color color)
 		{
-			return new Pen(color);
+			return Keep(new Pen(color));
+		}
+
+		T Keep<T>(T made) where T : IDisposable
+		{
+			m_Made.Add(made);
+			return made;
+		}
+
+		/// <summary>
+		/// Frees the brushes and pens handed out; the wrapped graphics stays its owner's.
+		/// </summary>
+		public void Dispose()
+		{
+			foreach (IDisposable made in m_Made)
+				made.Dispose();
+			m_Made.Clear();
 		}
 
 		public void SetClip(Rectangle r)

@@ -48,7 +48,7 @@ namespace ValvoNia.Instrumentation.Standard
     }
     ~DisplayDouble()
     {
-      Dispose();
+      Dispose(false);
     }
     protected override void CreateObjects()
     {
@@ -206,7 +206,7 @@ namespace ValvoNia.Instrumentation.Standard
       string s;
       // The text is rebuilt from the current value on every paint.
       s = TextFormatting.GetText(m_Value.AsDouble);
-      TextLayout.Draw(p.Graphics, Font, new SolidBrush(ForeColor), s, p.DrawRectangle);
+      TextLayout.Draw(p.Graphics, Font, p.Graphics.Brush(ForeColor), s, p.DrawRectangle);
     }
   }
 }

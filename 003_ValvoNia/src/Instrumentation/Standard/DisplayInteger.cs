@@ -47,7 +47,7 @@ namespace ValvoNia.Instrumentation.Standard
     }
     ~DisplayInteger()
     {
-      Dispose();
+      Dispose(false);
     }
     protected override void CreateObjects()
     {
@@ -202,7 +202,7 @@ namespace ValvoNia.Instrumentation.Standard
       string s;
       // The text is rebuilt from the current value on every paint.
       s = TextFormatting.GetText(m_Value.AsLong);
-      TextLayout.Draw(p.Graphics, Font, new SolidBrush(ForeColor), s, p.DrawRectangle);
+      TextLayout.Draw(p.Graphics, Font, p.Graphics.Brush(ForeColor), s, p.DrawRectangle);
     }
   }
 }

@@ -74,9 +74,9 @@ namespace ValvoNia.Instrumentation.Standard
       }
       ~DisplayString()  //destructor
       {
-        // The finalizer calls Dispose, so cleanup also runs when the control was never disposed
-        // explicitly.
-        Dispose();
+        // The finalizer runs on its own thread, so it frees no managed parts and no window handle:
+        // only Dispose(false), for a control that was never disposed explicitly.
+        Dispose(false);
       }
       #endregion
 
@@ -269,7 +269,7 @@ namespace ValvoNia.Instrumentation.Standard
         TextLayout.Draw(
           p.Graphics,
           Font,
-          new SolidBrush(ForeColor),
+          p.Graphics.Brush(ForeColor),
           Value.AsString,
           p.DrawRectangle);
       }

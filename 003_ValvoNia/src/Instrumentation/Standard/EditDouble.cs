@@ -79,7 +79,7 @@ namespace ValvoNia.Instrumentation.Standard
       }
       ~EditDouble()  //destructor
       {
-        Dispose();
+        Dispose(false);
       }
       #endregion
 
@@ -110,7 +110,8 @@ namespace ValvoNia.Instrumentation.Standard
           // Standard Commands
           UpdateOnLostFocus = true;
           // Custom Commands
-          TextFormatting.DateTimeFormat = "hh:mm:ss";
+          // 24-hour, so that Enter reads an afternoon time back as the same time.
+          TextFormatting.DateTimeFormat = "HH:mm:ss";
           TextFormatting.Style = Types.TextFormatDoubleStyle.Default;
           // With Precision 3, a value of 2.5 shows three digits, such as "2.500", subject to the
           // chosen PrecisionStyle.

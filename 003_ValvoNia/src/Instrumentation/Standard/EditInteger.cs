@@ -46,7 +46,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~EditInteger()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
         //**********************************************************

@@ -46,7 +46,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~EditString()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
         //**********************************************************

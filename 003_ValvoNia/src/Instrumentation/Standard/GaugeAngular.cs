@@ -47,7 +47,7 @@ namespace ValvoNia.Instrumentation.Standard
         
         ~GaugeAngular()
         {
-            Dispose();
+            Dispose(false);
         }
 
         protected override void CreateObjects()
@@ -430,7 +430,7 @@ namespace ValvoNia.Instrumentation.Standard
             for (int scan = 0; scan < innerWidth; scan++)
             {
                 I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
-                I_Display.Radius = tran;
+                I_Display.Radius = scan;
                 I_Display.Generate(tmp);
                 req = I_Display.RequiredSize;
 
@@ -438,9 +438,8 @@ namespace ValvoNia.Instrumentation.Standard
                 {
                     break;
                 }
-                // tran lags one step behind scan, so it always holds the last radius that was
-                // tested and fitted. If even radius 0 does not fit, or the width is 0, the result
-                // is 0.
+                // tran holds the last radius that was tested and fitted. If even radius 0 does not
+                // fit, or the width is 0, the result is 0.
                 tran = scan;
             }
             // This assignment goes through the property setter, which may call DoAutoSize and

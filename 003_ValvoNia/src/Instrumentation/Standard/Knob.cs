@@ -90,7 +90,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~Knob()
 		{
-			base.Dispose();
+			base.Dispose(false);
 		}
 
 		protected override string GetPlugInTitle()
@@ -260,8 +260,8 @@ namespace ValvoNia.Instrumentation.Standard
 				for (int i = num3; i <= num2; i++)
 				{
 					this.I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
-					this.I_Display.Radius = num;
-					this.I_Display.HubRadius = num;
+					this.I_Display.Radius = i;
+					this.I_Display.HubRadius = i;
 					this.I_Display.Generate(paintArgs);
 					requiredSize = this.I_Display.RequiredSize;
 					if (requiredSize.Width >= innerWidth || requiredSize.Height >= innerHeight)

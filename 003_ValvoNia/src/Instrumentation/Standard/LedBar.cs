@@ -34,7 +34,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~LedBar()
 		{
-			base.Dispose();
+			base.Dispose(false);
 		}
 
 		protected override string GetPlugInTitle()

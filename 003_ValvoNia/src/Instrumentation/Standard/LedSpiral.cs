@@ -30,7 +30,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~LedSpiral()
 		{
-			base.Dispose();
+			base.Dispose(false);
 		}
 
 		protected override string GetPlugInTitle()

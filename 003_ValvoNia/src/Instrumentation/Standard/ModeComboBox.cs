@@ -37,7 +37,7 @@ namespace ValvoNia.Instrumentation.Standard
 		}
 		~ModeComboBox()
 		{
-			this.Dispose();
+			this.Dispose(false);
 		}
 		protected override void CreateObjects()
 		{

@@ -37,7 +37,7 @@ namespace ValvoNia.Instrumentation.Standard
 		}
 		~Odometer()
 		{
-			this.Dispose();
+			this.Dispose(false);
 		}
 		protected override void CreateObjects()
 		{
@@ -274,9 +274,11 @@ namespace ValvoNia.Instrumentation.Standard
 			generic.Alignment = StringAlignment.Center;
 			generic.LineAlignment = StringAlignment.Center;
 			// Scaling by 10^Tenths.Count puts the fractional digits into the integer. Example:
-			// 123.47 with one tenth gives 1234, padded to 01234 for 5 digits. Only the rightmost
-			// Digits.Count characters are drawn.
-			string text = Convert2.ToString((int)(this.Value.AsDouble * Math.Pow(10.0, (double)this.Tenths.Count)));
+			// 123.47 with one tenth gives 1234, padded to 01234 for 5 digits. The count wraps at
+			// 10^Digits.Count like a mechanical counter: a count of -5 shows 99995, one of 123456 23456.
+			double count = Math.Floor(this.Value.AsDouble * Math.Pow(10.0, (double)this.Tenths.Count));
+			double wrap = Math.Pow(10.0, (double)this.Digits.Count);
+			string text = ((long)(count - Math.Floor(count / wrap) * wrap)).ToString(CultureInfo.InvariantCulture);
 			while (text.Length < this.Digits.Count)
 			{
 				text = '0' + text;

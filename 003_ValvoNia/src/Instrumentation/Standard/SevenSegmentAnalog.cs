@@ -71,7 +71,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~SevenSegmentAnalog ()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion

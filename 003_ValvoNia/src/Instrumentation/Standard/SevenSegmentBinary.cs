@@ -65,7 +65,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~SevenSegmentBinary ()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion
@@ -216,8 +216,9 @@ namespace ValvoNia.Instrumentation.Standard
 			Outline.Draw(p, p.DrawRectangle);
 
 			// Overflow is checked against the length of the magnitude written in base 2. Example:
-			// 37 is "100101", which has 6 digits and fits the default DigitCount of 6.
-			bool digitOverrun = Convert2.ToString(Math.Abs(Value.AsLong), 2).Length > DigitCount;
+			// 37 is "100101", which has 6 digits and fits the default DigitCount of 6. Negating
+			// long.MinValue leaves it as it is, and its 64 bits are its magnitude.
+			bool digitOverrun = Convert2.ToString(Value.AsLong < 0 ? -Value.AsLong : Value.AsLong, 2).Length > DigitCount;
 
 			int digitWidth = (p.Width + 0 - DigitSpacing * (DigitCount - 1)) / DigitCount;
 			int digitIndent = (p.Width - DigitCount * (digitWidth + DigitSpacing) + DigitSpacing) / 2;

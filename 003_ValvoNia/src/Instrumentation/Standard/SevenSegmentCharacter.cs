@@ -53,7 +53,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~SevenSegmentCharacter ()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion

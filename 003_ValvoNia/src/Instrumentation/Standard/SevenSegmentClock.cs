@@ -76,7 +76,7 @@ namespace ValvoNia.Instrumentation.Standard
 		/// </summary>
 		~SevenSegmentClock()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 

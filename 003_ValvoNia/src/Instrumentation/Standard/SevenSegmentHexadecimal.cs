@@ -68,7 +68,7 @@ namespace ValvoNia.Instrumentation.Standard
 		/// </summary>
 		~SevenSegmentHexadecimal()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 
@@ -399,8 +399,8 @@ namespace ValvoNia.Instrumentation.Standard
 			Outline.Draw(p, p.DrawRectangle);
 
 			// Overflow is judged on the magnitude in hexadecimal, so the sign takes no digit slot.
-			// Math.Abs throws on long.MinValue.
-			bool bOverflow = Classes.Convert2.ToString(Math.Abs(Value.AsLong), 16).Length > DigitCount;
+			// Negating long.MinValue leaves it as it is, and its 16 digits are its magnitude.
+			bool bOverflow = Classes.Convert2.ToString(Value.AsLong < 0 ? -Value.AsLong : Value.AsLong, 16).Length > DigitCount;
 
 			// calculate digit width
 			int DigitWidth = (p.Width - DigitSpacing*(DigitCount - 1)) / DigitCount;

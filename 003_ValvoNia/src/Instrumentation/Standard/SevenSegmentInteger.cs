@@ -42,7 +42,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~SevenSegmentInteger()
 		{
-			this.Dispose();
+			this.Dispose(false);
 		}
 
 		protected override string GetPlugInTitle()
@@ -299,8 +299,10 @@ namespace ValvoNia.Instrumentation.Standard
 			}
 			// Overflow is judged on the magnitude alone, because the sign has its own cell. When
 			// the digits do not fit, every digit cell shows '<' (negative) or '>' (non-negative)
-			// instead of a truncated number.
-			bool flag = Convert2.ToString(Math.Abs(this.Value.AsLong), 10).Length > this.DigitCount;
+			// instead of a truncated number. Negating long.MinValue leaves it as it is, whose text
+			// of 20 characters overflows any DigitCount up to 19.
+			long magnitude = this.Value.AsLong < 0L ? -this.Value.AsLong : this.Value.AsLong;
+			bool flag = Convert2.ToString(magnitude, 10).Length > this.DigitCount;
 			// Each cell gets an equal share of the width after the gaps. For example, width 108, 6
 			// cells and spacing 2 give (108 - 10) / 6 = 16.
 			int num2 = (p.Width - this.DigitSpacing * (num - 1)) / num;
@@ -309,7 +311,7 @@ namespace ValvoNia.Instrumentation.Standard
 			int num3 = (p.Width - num * (num2 + this.DigitSpacing) + this.DigitSpacing) / 2;
 			// When not overflowing, text[i] below assumes this string is DigitCount characters
 			// long, padded by DigitLeadingStyle.
-			string text = TextFormatInteger.ToString(Math.Abs(this.Value.AsLong), TextFormatIntegerStyle.Integer, this.DigitCount, this.DigitLeadingStyle);
+			string text = TextFormatInteger.ToString(magnitude, TextFormatIntegerStyle.Integer, this.DigitCount, this.DigitLeadingStyle);
 			iRectangle iRectangle = new iRectangle(p.DrawRectangle);
 			iRectangle.Left = p.Left + num3;
 			iRectangle.Width = num2;

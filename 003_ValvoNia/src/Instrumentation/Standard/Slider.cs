@@ -24,12 +24,12 @@ namespace ValvoNia.Instrumentation.Standard
 		}
 
 		/// <summary>
-		/// The finalizer calls Dispose, which also runs for controls that were never disposed
-		/// explicitly.
+		/// The finalizer of a slider that was never disposed explicitly runs on its own thread, so it
+		/// calls Dispose(false), which frees no managed parts and no window handle.
 		/// </summary>
 		~Slider()
 		{
-			this.Dispose();
+			this.Dispose(false);
 		}
 
 		protected override string GetPlugInTitle()

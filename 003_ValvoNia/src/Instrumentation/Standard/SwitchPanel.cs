@@ -92,7 +92,7 @@ namespace ValvoNia.Instrumentation.Standard
         }
 
         ~SwitchPanel() => 
-            base.Dispose();
+            base.Dispose(false);
 
         /// <summary>
         /// Clamps to 0..1 for two positions and 0..2 otherwise, so callers may overshoot. For

@@ -27,7 +27,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~SwitchSlider()
 		{
-			Dispose();
+			Dispose(false);
 		}
 
 		#endregion
@@ -348,8 +348,8 @@ namespace ValvoNia.Instrumentation.Standard
 				// dividing by zero below.
 				if (Items.Count == 1) return;
 				// Integer division, so movement only registers after a full step of pixels; with
-				// more items than scale pixels this step is 0 and the division below throws.
-				int step = m_ScaleHeight/(Items.Count - 1);
+				// more items than scale pixels each pixel is one step.
+				int step = Math.Max(1, m_ScaleHeight/(Items.Count - 1));
 				// Upward drag (smaller Y) raises the index, matching the bottom-to-top layout of
 				// the scale.
 				int new_index = m_MouseDownIndex + ((m_MouseDownY - e.Y)/step);
@@ -528,7 +528,7 @@ namespace ValvoNia.Instrumentation.Standard
 			Rectangle pointerRectangle;
 			if (ScaleDisplay.Direction == SideDirection.Right)
 			{
-				pointerRectangle = new Rectangle(2, m_ScaleTop - labelSpace/2, Pointer.Width, m_ScaleHeight + labelSpace);
+				pointerRectangle = new Rectangle(p.Left + 2, m_ScaleTop - labelSpace/2, Pointer.Width, m_ScaleHeight + labelSpace);
 			}
 			else
 			{

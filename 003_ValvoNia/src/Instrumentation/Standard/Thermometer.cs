@@ -85,7 +85,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		~Thermometer()
 		{
-			base.Dispose();
+			base.Dispose(false);
 		}
 
 		#endregion
@@ -477,6 +477,7 @@ namespace ValvoNia.Instrumentation.Standard
 			gpath.AddArc(rtube.Left, rtube.Top, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
 			gpath.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
 			p.Graphics.FillTube3D(rtube, gpath, base1, base2, Orientation.Vertical, 0.25f, false);
+			gpath.Dispose();
 
 			// Pointer Tube.
 			Color ptr1 = iColors.Darken2(Pointer.ForeColor);
@@ -487,6 +488,7 @@ namespace ValvoNia.Instrumentation.Standard
 			gpath2.AddArc(rtube.Left, bulbpos, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
 			gpath2.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
 			p.Graphics.FillTube3D(rtube, gpath2, ptr1, ptr2, Orientation.Vertical, 0.25f, false);
+			gpath2.Dispose();
 
 			// Pointer Bulb.
 			GraphicsPath gpath3 = new GraphicsPath();
@@ -505,6 +507,8 @@ namespace ValvoNia.Instrumentation.Standard
 
 			// Fill path with light brush
 			p.Graphics.FillPath(pb, gpath3);
+			pb.Dispose();
+			gpath3.Dispose();
 
 			// The outline is drawn after the fill so it stays visible.
 			p.Graphics.DrawEllipse(p.Graphics.Pen(ptr1), rbulb);
