@@ -206,6 +206,7 @@ namespace CutAwayControl
         {
             e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
 
+            if (ProgressBarRegion != null) ProgressBarRegion.Dispose();
             ProgressBarRegion = CreateRegion();
             DrawBackground(e.Graphics);
             DrawFilling(e.Graphics);
@@ -236,13 +237,17 @@ namespace CutAwayControl
 
             Region Reg = new Region();
             Reg.Exclude(ProgressBarRegion);
-            G.FillRegion(new SolidBrush(Color.Transparent), Reg);
+            SolidBrush Brush = new SolidBrush(Color.Transparent);
+            G.FillRegion(Brush, Reg);
+            Brush.Dispose();
+            Reg.Dispose();
         }
 
         private void DrawBorder(Graphics G)
         {
             if (_BorderSize == 0) return;
-            G.DrawRectangle(new Pen(_BorderColor, _BorderSize), 0, 0, Width - _BorderSize, Height - _BorderSize);
+            using (Pen pen = new Pen(_BorderColor, _BorderSize))
+                G.DrawRectangle(pen, 0, 0, Width - _BorderSize, Height - _BorderSize);
         }
 
         private void ShapeFilling(Graphics G)
@@ -256,8 +261,10 @@ namespace CutAwayControl
                 DestReg.Exclude(FirstRect);
             }
             FillShapeRegion(G, DestReg, FillRegion.Total, _Color); 
+            DestReg.Dispose();
 
-            if (_ShowSurface)
+            // A surface of no width is not drawn: a gradient brush needs a rectangle with height.
+            if (_ShowSurface && _SurfaceWidth > 0)
             {
                 nsurface = 5;
                 Rectangle Rect = new Rectangle(FirstRect.X, FirstRect.Height - _SurfaceWidth, FirstRect.Width, _SurfaceWidth);

@@ -70,6 +70,20 @@ namespace MAESTROrmanager.Tests
 		}
 
 		[Fact]
+		public void ASurfaceOfNoWidthIsLeftOut()
+		{
+			using (Bitmap without = Render(null, 30f))
+			using (var control = new CutAwayControl.CutAwayControl { Size = new Size(40, 100), Color = Fill, ForeColor = Color.White, SurfaceWidth = 0, Position = 30f })
+			using (var bitmap = new Bitmap(40, 100))
+			{
+				control.DrawToBitmap(bitmap, new Rectangle(0, 0, 40, 100));
+				for (int y = 0; y < 100; y++)
+					for (int x = 0; x < 40; x++)
+						Assert.Equal(without.GetPixel(x, y), bitmap.GetPixel(x, y));
+			}
+		}
+
+		[Fact]
 		public void ValueTextIsDrawn()
 		{
 			using (Bitmap without = Render(null, 30f))
