@@ -125,7 +125,7 @@ namespace ValvoNia.Classes
 		/// </summary>
 		public void FillCircle(Point center, int radius, Color color)
 		{
-			using (Brush brush = Brush(color))
+			using (Brush brush = new SolidBrush(color))
 				m_Graphics.FillEllipse(brush, iDraw.GetRadiusRectangle(center, radius));
 		}
 
@@ -229,7 +229,7 @@ namespace ValvoNia.Classes
 				float from = start + sweep * i / steps - 90f;
 				float part = sweep / steps;
 				using (GraphicsPath path = new GraphicsPath())
-				using (Brush brush = Brush(c))
+				using (Brush brush = new SolidBrush(c))
 				{
 					path.AddArc(center.X - outer, center.Y - outer, 2 * outer, 2 * outer, from, part);
 					if (radius > 0)
