@@ -65,7 +65,7 @@ namespace CutAwayControl
 
         private void InitializeComponent()
         {
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(0)), ((int)(192)), ((int)(0)));
+            this.BackColor = System.Drawing.Color.FromArgb(0, 192, 0);
             this.Size = new System.Drawing.Size(176, 32);
             this.Resize += new EventHandler(CutAwayControl_Resize);
         }
@@ -254,11 +254,11 @@ namespace CutAwayControl
         {
             Region DestReg = ProgressBarRegion.Clone();
 
-            Rectangle FirstRect = RectangleByRegion();
-            int nsurface = 0;
+            Rectangle EmptyRect = RectangleByRegion();
+            int surfaceOffset = 0;
             if (_Position < 100)
             {
-                DestReg.Exclude(FirstRect);
+                DestReg.Exclude(EmptyRect);
             }
             FillShapeRegion(G, DestReg, FillRegion.Total, _Color); 
             DestReg.Dispose();
@@ -266,8 +266,8 @@ namespace CutAwayControl
             // A surface of no width is not drawn: a gradient brush needs a rectangle with height.
             if (_ShowSurface && _SurfaceWidth > 0)
             {
-                nsurface = 5;
-                Rectangle Rect = new Rectangle(FirstRect.X, FirstRect.Height - _SurfaceWidth, FirstRect.Width, _SurfaceWidth);
+                surfaceOffset = 5;
+                Rectangle Rect = new Rectangle(EmptyRect.X, EmptyRect.Height - _SurfaceWidth, EmptyRect.Width, _SurfaceWidth);
                 LinearGradientBrush Brush = new LinearGradientBrush(Rect, DarkerColor(_Color, 50), LighterColor(_Color, 50), LinearGradientMode.Vertical);
                 G.FillRectangle(Brush, Rect);
                 Brush.Dispose();
@@ -275,27 +275,26 @@ namespace CutAwayControl
             if (_PercentDisplay)
             {
                 // Draw String
-                SizeF SFc = G.MeasureString(_Text,Font);
+                SizeF textSize = G.MeasureString(_Text,Font);
                 SolidBrush Brush = new SolidBrush(ForeColor);
-                float startX = ((float)Width - SFc.Width) / 2;
-                G.DrawString(_Text, Font, Brush, new PointF(startX, FirstRect.Height - Font.Height - nsurface));
+                float startX = (Width - textSize.Width) / 2;
+                G.DrawString(_Text, Font, Brush, new PointF(startX, EmptyRect.Height - Font.Height - surfaceOffset));
                 Brush.Dispose();
             }
 
 
-            Rectangle Rect2 = new Rectangle(0, 0, Width, Height);
-            DrawBorder(G, Rect2, _ProgressBarBorderStyle, true);
+            DrawBorder(G, new Rectangle(0, 0, Width, Height), _ProgressBarBorderStyle, true);
         }
-        Color DarkerColor(Color color, float correctionfactory = 50.0f)
+        Color DarkerColor(Color color, float correctionFactor = 50.0f)
         {
-            return Color.FromArgb((int)(color.R / 100.0f * correctionfactory), (int)(color.G / 100.0f * correctionfactory), (int)(color.B / 100.0f * correctionfactory));
+            return Color.FromArgb((int)(color.R / 100.0f * correctionFactor), (int)(color.G / 100.0f * correctionFactor), (int)(color.B / 100.0f * correctionFactor));
         }
 
-        Color LighterColor(Color color, float correctionfactory = 50.0f)
+        Color LighterColor(Color color, float correctionFactor = 50.0f)
         {
-            correctionfactory = correctionfactory / 100.0f;
+            correctionFactor = correctionFactor / 100.0f;
 
-            return Color.FromArgb((int)(color.R + (255 - color.R) * correctionfactory), (int)(color.G + (255 - color.G) * correctionfactory), (int)(color.B + (255 - color.B) * correctionfactory));
+            return Color.FromArgb((int)(color.R + (255 - color.R) * correctionFactor), (int)(color.G + (255 - color.G) * correctionFactor), (int)(color.B + (255 - color.B) * correctionFactor));
         }
 
         private void FillShapeRegion(Graphics G, Region DestRegion, FillRegion RegionLocation, Color ColorA)
@@ -312,7 +311,7 @@ namespace CutAwayControl
         private Rectangle RectangleByRegion()
         {
             float MultHeight = ((float)Height / 100);
-            int beginning = Height - (int)((float)_Position * MultHeight);
+            int beginning = Height - (int)(_Position * MultHeight);
 
             return new Rectangle(0, 0, Width, beginning);
         }
