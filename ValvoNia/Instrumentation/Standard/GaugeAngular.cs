@@ -387,7 +387,7 @@ namespace ValvoNia.Instrumentation.Standard
             // The scale must be generated against a real Graphics before RequiredSize is read,
             // because the label text sizes depend on the font and the device.
             Graphics g = CreateGraphics();
-            PaintArgs tmp = new PaintArgs(g, InnerRectangle,Color.Empty);
+            PaintArgs paintArgs = new PaintArgs(g, InnerRectangle,Color.Empty);
             // Centring on half the inner size makes RequiredSize measure the scale as it will sit
             // when painted; the offsets are not applied here.
             I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
@@ -395,7 +395,7 @@ namespace ValvoNia.Instrumentation.Standard
             // The hub size feeds into the generated layout, so it is set before Generate, in the
             // same way as in DoPaint.
             I_Display.HubRadius = Hub.Size;
-            I_Display.Generate(tmp);
+            I_Display.Generate(paintArgs);
             g.Dispose();
 
             Size req = I_Display.RequiredSize;
@@ -416,35 +416,35 @@ namespace ValvoNia.Instrumentation.Standard
             //Calculate InnerRadius
             //========================================================
             Graphics g = CreateGraphics();
-            PaintArgs tmp = new PaintArgs(g, InnerRectangle, Color.Empty);
+            PaintArgs paintArgs = new PaintArgs(g, InnerRectangle, Color.Empty);
             I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
             I_Display.Radius = InnerRadius;
-            I_Display.Generate(tmp);
+            I_Display.Generate(paintArgs);
             Size req = I_Display.RequiredSize;
 
-            int tran = 0;
+            int fitRadius = 0;
             // Grows the trial radius one pixel at a time, from 0 up to innerWidth - 1, and stops
             // at the first radius whose scale reaches either inner edge. Example: in a 128x128
-            // inner area, if radius 60 is the first that fits no longer, the loop breaks with tran
-            // = 59.
+            // inner area, if radius 60 is the first that fits no longer, the loop breaks with
+            // fitRadius = 59.
             for (int scan = 0; scan < innerWidth; scan++)
             {
                 I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
                 I_Display.Radius = scan;
-                I_Display.Generate(tmp);
+                I_Display.Generate(paintArgs);
                 req = I_Display.RequiredSize;
 
                 if ((req.Width >= innerWidth) || (req.Height >= innerHeight))
                 {
                     break;
                 }
-                // tran holds the last radius that was tested and fitted. If even radius 0 does not
-                // fit, or the width is 0, the result is 0.
-                tran = scan;
+                // fitRadius holds the last radius that was tested and fitted. If even radius 0
+                // does not fit, or the width is 0, the result is 0.
+                fitRadius = scan;
             }
             // This assignment goes through the property setter, which may call DoAutoSize and
             // raise a property change. The Graphics is disposed only after that call.
-            InnerRadius = tran;
+            InnerRadius = fitRadius;
             g.Dispose();
             base.ManualSizeFixup(innerWidth,innerHeight);
         }
@@ -535,7 +535,7 @@ namespace ValvoNia.Instrumentation.Standard
 
             //Add critical variables for the "handle" to this object.
             //==========================================================
-            I_Display.CenterPoint = new Point(p.CenterPoint.X, p.CenterPoint.Y);
+            I_Display.CenterPoint = p.CenterPoint;
             I_Display.Radius = InnerRadius;
             I_Display.HubRadius = Hub.Size;
 
@@ -563,11 +563,11 @@ namespace ValvoNia.Instrumentation.Standard
                     double stop = ScaleDisplay.ValueClamped(cs.Stop);
                     if (start != stop)
                     {
-                        double ang1 = I_Range.ValueToAngle(start);
-                        double ang2 = I_Range.ValueToAngle(stop);
+                        double startAngle = I_Range.ValueToAngle(start);
+                        double stopAngle = I_Range.ValueToAngle(stop);
                         // The band starts at the inner radius plus the scale margin and is as
                         // thick as a major tick, so it lies under the major ticks.
-                        p.Graphics.DrawGradientArc(cs.Color, (float)ang1, (float)ang2,
+                        p.Graphics.DrawGradientArc(cs.Color, (float)startAngle, (float)stopAngle,
                                                        I_Display.CenterPoint, InnerRadius + ScaleDisplay.Margin,
                                                        ScaleDisplay.TickMajor.Length, ColorSectionDrawStyle);
                     }
@@ -582,8 +582,8 @@ namespace ValvoNia.Instrumentation.Standard
             //==========================================================
             foreach (object o in Pointers)
             {
-                IPointerGaugeAngular point = (IPointerGaugeAngular)o;
-                point.Draw(p, I_Display, I_Range);
+                IPointerGaugeAngular pointer = (IPointerGaugeAngular)o;
+                pointer.Draw(p, I_Display, I_Range);
             }
 
             //Paint the HUB bit in the middle

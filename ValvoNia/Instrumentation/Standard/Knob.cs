@@ -28,27 +28,27 @@ namespace ValvoNia.Instrumentation.Standard
 			// concurrent add and remove calls do not lose handlers.
 			add
 			{
-				ValueDoubleEventHandler valueDoubleEventHandler = this.m_ValueChanged;
-				ValueDoubleEventHandler valueDoubleEventHandler2;
+				ValueDoubleEventHandler current = this.m_ValueChanged;
+				ValueDoubleEventHandler expected;
 				do
 				{
-					valueDoubleEventHandler2 = valueDoubleEventHandler;
-					ValueDoubleEventHandler value2 = (ValueDoubleEventHandler)Delegate.Combine(valueDoubleEventHandler2, value);
-					valueDoubleEventHandler = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueChanged, value2, valueDoubleEventHandler2);
+					expected = current;
+					ValueDoubleEventHandler updated = (ValueDoubleEventHandler)Delegate.Combine(expected, value);
+					current = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueChanged, updated, expected);
 				}
-				while (valueDoubleEventHandler != valueDoubleEventHandler2);
+				while (current != expected);
 			}
 			remove
 			{
-				ValueDoubleEventHandler valueDoubleEventHandler = this.m_ValueChanged;
-				ValueDoubleEventHandler valueDoubleEventHandler2;
+				ValueDoubleEventHandler current = this.m_ValueChanged;
+				ValueDoubleEventHandler expected;
 				do
 				{
-					valueDoubleEventHandler2 = valueDoubleEventHandler;
-					ValueDoubleEventHandler value2 = (ValueDoubleEventHandler)Delegate.Remove(valueDoubleEventHandler2, value);
-					valueDoubleEventHandler = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueChanged, value2, valueDoubleEventHandler2);
+					expected = current;
+					ValueDoubleEventHandler updated = (ValueDoubleEventHandler)Delegate.Remove(expected, value);
+					current = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueChanged, updated, expected);
 				}
-				while (valueDoubleEventHandler != valueDoubleEventHandler2);
+				while (current != expected);
 			}
 		}
 
@@ -58,27 +58,27 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			add
 			{
-				ValueDoubleEventHandler valueDoubleEventHandler = this.m_ValueBeforeChange;
-				ValueDoubleEventHandler valueDoubleEventHandler2;
+				ValueDoubleEventHandler current = this.m_ValueBeforeChange;
+				ValueDoubleEventHandler expected;
 				do
 				{
-					valueDoubleEventHandler2 = valueDoubleEventHandler;
-					ValueDoubleEventHandler value2 = (ValueDoubleEventHandler)Delegate.Combine(valueDoubleEventHandler2, value);
-					valueDoubleEventHandler = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueBeforeChange, value2, valueDoubleEventHandler2);
+					expected = current;
+					ValueDoubleEventHandler updated = (ValueDoubleEventHandler)Delegate.Combine(expected, value);
+					current = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueBeforeChange, updated, expected);
 				}
-				while (valueDoubleEventHandler != valueDoubleEventHandler2);
+				while (current != expected);
 			}
 			remove
 			{
-				ValueDoubleEventHandler valueDoubleEventHandler = this.m_ValueBeforeChange;
-				ValueDoubleEventHandler valueDoubleEventHandler2;
+				ValueDoubleEventHandler current = this.m_ValueBeforeChange;
+				ValueDoubleEventHandler expected;
 				do
 				{
-					valueDoubleEventHandler2 = valueDoubleEventHandler;
-					ValueDoubleEventHandler value2 = (ValueDoubleEventHandler)Delegate.Remove(valueDoubleEventHandler2, value);
-					valueDoubleEventHandler = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueBeforeChange, value2, valueDoubleEventHandler2);
+					expected = current;
+					ValueDoubleEventHandler updated = (ValueDoubleEventHandler)Delegate.Remove(expected, value);
+					current = Interlocked.CompareExchange<ValueDoubleEventHandler>(ref this.m_ValueBeforeChange, updated, expected);
 				}
-				while (valueDoubleEventHandler != valueDoubleEventHandler2);
+				while (current != expected);
 			}
 		}
 
@@ -205,10 +205,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override Size GetDefaultSize()
 		{
-			Size result = default(Size);
-			result.Width = 157;
-			result.Height = 120;
-			return result;
+			return new Size(157, 120);
 		}
 
 		/// <summary>
@@ -217,10 +214,10 @@ namespace ValvoNia.Instrumentation.Standard
 		/// </summary>
 		protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
-			Size empty;
+			Size requiredSize;
 			if (base.Loading)
 			{
-				empty = Size.Empty;
+				requiredSize = Size.Empty;
 			}
 			else
 			{
@@ -231,9 +228,9 @@ namespace ValvoNia.Instrumentation.Standard
 				this.I_Display.HubRadius = this.Body.Radius;
 				this.I_Display.Generate(paintArgs);
 				graphics.Dispose();
-				empty = this.I_Display.RequiredSize;
+				requiredSize = this.I_Display.RequiredSize;
 			}
-			return empty;
+			return requiredSize;
 		}
 
 		/// <summary>
@@ -254,10 +251,9 @@ namespace ValvoNia.Instrumentation.Standard
 				this.I_Display.HubRadius = this.Body.Radius;
 				this.I_Display.Generate(paintArgs);
 				Size requiredSize = this.I_Display.RequiredSize;
-				int num = 0;
-				int num2 = innerWidth - 1;
-				int num3 = num;
-				for (int i = num3; i <= num2; i++)
+				int fitRadius = 0;
+				int maxRadius = innerWidth - 1;
+				for (int i = 0; i <= maxRadius; i++)
 				{
 					this.I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
 					this.I_Display.Radius = i;
@@ -270,9 +266,9 @@ namespace ValvoNia.Instrumentation.Standard
 					}
 					// Records the radius only after it fit; the loop stops on the first radius
 					// that does not, so the body never exceeds the space.
-					num = i;
+					fitRadius = i;
 				}
-				this.Body.Radius = num;
+				this.Body.Radius = fitRadius;
 				graphics.Dispose();
 				base.ManualSizeFixup(innerWidth, innerHeight);
 			}
@@ -329,12 +325,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeValue()
 		{
-			return ((ISubClassBase)this.m_Value).ShouldSerialize();
+			return this.m_Value.ShouldSerialize();
 		}
 
 		private void ResetValue()
 		{
-			((ISubClassBase)this.m_Value).ResetToDefault();
+			this.m_Value.ResetToDefault();
 		}
 
 		[Category("ValvoNia"), Description(""), RefreshProperties(RefreshProperties.All), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Bindable(true)]
@@ -367,12 +363,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeBody()
 		{
-			return ((ISubClassBase)this.m_Body).ShouldSerialize();
+			return this.m_Body.ShouldSerialize();
 		}
 
 		private void ResetBody()
 		{
-			((ISubClassBase)this.m_Body).ResetToDefault();
+			this.m_Body.ResetToDefault();
 		}
 
 		[Description("Body properties"), Category("ValvoNia"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -386,12 +382,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeOffSwitch()
 		{
-			return ((ISubClassBase)this.m_OffSwitch).ShouldSerialize();
+			return this.m_OffSwitch.ShouldSerialize();
 		}
 
 		private void ResetOffSwitch()
 		{
-			((ISubClassBase)this.m_OffSwitch).ResetToDefault();
+			this.m_OffSwitch.ResetToDefault();
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Description("Off-Switch properties"), Category("ValvoNia")]
@@ -405,12 +401,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializePointer()
 		{
-			return ((ISubClassBase)this.m_Pointer).ShouldSerialize();
+			return this.m_Pointer.ShouldSerialize();
 		}
 
 		private void ResetPointer()
 		{
-			((ISubClassBase)this.m_Pointer).ResetToDefault();
+			this.m_Pointer.ResetToDefault();
 		}
 
 		[Description("Pointer properties"), Category("ValvoNia"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -424,12 +420,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeUIControl()
 		{
-			return ((ISubClassBase)this.m_UIControl).ShouldSerialize();
+			return this.m_UIControl.ShouldSerialize();
 		}
 
 		private void ResetUIControl()
 		{
-			((ISubClassBase)this.m_UIControl).ResetToDefault();
+			this.m_UIControl.ResetToDefault();
 		}
 
 		[Category("ValvoNia"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Description("UIControl properties")]
@@ -443,12 +439,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeScaleRange()
 		{
-			return ((ISubClassBase)this.m_ScaleRange).ShouldSerialize();
+			return this.m_ScaleRange.ShouldSerialize();
 		}
 
 		private void ResetScaleRange()
 		{
-			((ISubClassBase)this.m_ScaleRange).ResetToDefault();
+			this.m_ScaleRange.ResetToDefault();
 		}
 
 		[Category("ValvoNia"), Description(""), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -462,12 +458,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeScaleDisplay()
 		{
-			return ((ISubClassBase)this.m_ScaleDisplay).ShouldSerialize();
+			return this.m_ScaleDisplay.ShouldSerialize();
 		}
 
 		private void ResetScaleDisplay()
 		{
-			((ISubClassBase)this.m_ScaleDisplay).ResetToDefault();
+			this.m_ScaleDisplay.ResetToDefault();
 		}
 
 		[Category("ValvoNia"), DesignerSerializationVisibility(DesignerSerializationVisibility.Content), Description("")]
@@ -481,10 +477,9 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private double MouseToValue(MouseEventArgs e)
 		{
-			double num = Math2.PointToAngle(this.m_CenterPoint, e.X, e.Y);
-			double value = this.ScaleRange.AngleToValue((float)num);
-			double result = this.ScaleDisplay.ValueClamped(value);
-			return result;
+			double angle = Math2.PointToAngle(this.m_CenterPoint, e.X, e.Y);
+			double value = this.ScaleRange.AngleToValue((float)angle);
+			return this.ScaleDisplay.ValueClamped(value);
 		}
 
 		protected override void InternalOnMouseLeft(MouseEventArgs e)
@@ -529,24 +524,24 @@ namespace ValvoNia.Instrumentation.Standard
 								this.m_MouseDownOffSwitch = false;
 							}
 						}
-						double num2 = Math2.PointToAngle(this.m_CenterPoint, e.X, e.Y);
+						double mouseAngle = Math2.PointToAngle(this.m_CenterPoint, e.X, e.Y);
 						// DragToDestination moves the value by the angle swept since the last
 						// move, not to the angle under the cursor, so grabbing the knob anywhere
 						// does not make it jump.
-						double num3 = this.m_MouseDownAngle - num2;
+						double angleDelta = this.m_MouseDownAngle - mouseAngle;
 						// The drag delta wraps across the 0/360 seam: a move from 350 to 10
 						// degrees gives 340, which becomes -20, so the knob turns by the short way
 						// instead of spinning almost a full turn.
-						if (num3 > 200.0)
+						if (angleDelta > 200.0)
 						{
-							num3 -= 360.0;
+							angleDelta -= 360.0;
 						}
-						if (num3 < -200.0)
+						if (angleDelta < -200.0)
 						{
-							num3 += 360.0;
+							angleDelta += 360.0;
 						}
-						double value = this.ScaleRange.ValueToAngle(this.Value.AsDouble) - num3;
-						double num4 = this.ScaleRange.AngleToValue(value);
+						double targetAngle = this.ScaleRange.ValueToAngle(this.Value.AsDouble) - angleDelta;
+						double targetValue = this.ScaleRange.AngleToValue(targetAngle);
 						if (this.OffSwitch.Enabled)
 						{
 							if (this.OffSwitch.On)
@@ -554,28 +549,28 @@ namespace ValvoNia.Instrumentation.Standard
 								// With the switch on, dragging more than one percent of the span
 								// below Min turns it off; with Span 100 and Min 0 that is below
 								// -1.
-								if (num4 < this.ScaleRange.Min - this.ScaleRange.Span / 100.0)
+								if (targetValue < this.ScaleRange.Min - this.ScaleRange.Span / 100.0)
 								{
 									this.OffSwitch.On = false;
 								}
 							}
 							else
 							{
-								if (num4 > this.ScaleRange.Min + this.ScaleRange.Span / 100.0)
+								if (targetValue > this.ScaleRange.Min + this.ScaleRange.Span / 100.0)
 								{
 									this.OffSwitch.On = true;
 								}
 								// While the switch is off the value is pinned to Min, so the knob
 								// rests at the bottom until a drag passes Min plus one percent of
 								// the span and turns the switch back on.
-								num4 = this.ScaleRange.Min;
+								targetValue = this.ScaleRange.Min;
 							}
 						}
-						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(num4);
+						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(targetValue);
 						// The reference angle advances on every move so each delta covers only the
 						// last step; without this the swept angle would be applied again and
 						// again.
-						this.m_MouseDownAngle = num2;
+						this.m_MouseDownAngle = mouseAngle;
 					}
 				}
 			}
@@ -612,9 +607,8 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			if (this.UIControl.MouseWheelEnabled)
 			{
-				UIStepSizeStyle stepSizeStyle = this.UIControl.StepSizeStyle;
 				double offset;
-				if (stepSizeStyle == UIStepSizeStyle.Absolute)
+				if (this.UIControl.StepSizeStyle == UIStepSizeStyle.Absolute)
 				{
 					offset = this.UIControl.StepSizeWheel;
 				}
@@ -639,20 +633,16 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override bool IsInputKey(Keys keyData)
 		{
-			Keys keys = keyData;
-			bool result;
 			// Claims the arrow, page, Home and End keys as input keys so the form does not use
 			// them to move focus and they reach InternalOnKeyDown.
-			if (keys != Keys.Prior && keys != Keys.Next && keys != Keys.End && keys != Keys.Home && keys != Keys.Left && keys != Keys.Up && keys != Keys.Right)
+			if (keyData != Keys.Prior && keyData != Keys.Next && keyData != Keys.End && keyData != Keys.Home && keyData != Keys.Left && keyData != Keys.Up && keyData != Keys.Right)
 			{
-				if (keys != Keys.Down)
+				if (keyData != Keys.Down)
 				{
-					result = base.IsInputKey(keyData);
-					return result;
+					return base.IsInputKey(keyData);
 				}
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		private void KeyboardAdjustValueUp(double value)
@@ -686,52 +676,50 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			if (this.UIControl.KeyboardEnabled)
 			{
-				UIStepSizeStyle stepSizeStyle = this.UIControl.StepSizeStyle;
-				double num;
-				double value2;
-				if (stepSizeStyle == UIStepSizeStyle.Absolute)
+				double arrowStep;
+				double pageStep;
+				if (this.UIControl.StepSizeStyle == UIStepSizeStyle.Absolute)
 				{
-					num = this.UIControl.StepSizeArrow;
-					value2 = this.UIControl.StepSizePage;
+					arrowStep = this.UIControl.StepSizeArrow;
+					pageStep = this.UIControl.StepSizePage;
 				}
 				else
 				{
 					// In Percent style the steps are shares of the span; with Span 100, arrow 1
 					// and page 10, each arrow moves by 1 and each page key moves by 10.
-					num = this.ScaleRange.Span * this.UIControl.StepSizeArrow / 100.0;
-					value2 = this.ScaleRange.Span * this.UIControl.StepSizePage / 100.0;
+					arrowStep = this.ScaleRange.Span * this.UIControl.StepSizeArrow / 100.0;
+					pageStep = this.ScaleRange.Span * this.UIControl.StepSizePage / 100.0;
 				}
 				Keys keyCode = e.KeyCode;
 				if (keyCode == Keys.Prior)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + value2);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + pageStep);
 				}
 				if (keyCode == Keys.Up)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + arrowStep);
 				}
 				if (keyCode == Keys.Right)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + arrowStep);
 				}
 				if (keyCode == Keys.Next)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - value2);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - pageStep);
 				}
 				if (keyCode == Keys.Down)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - arrowStep);
 				}
 				if (keyCode == Keys.Left)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - arrowStep);
 				}
 				// Home and End jump to the range ends without clamping, and turn the switch on
 				// when it is enabled.
-				Keys keys = keyCode;
-				if (keys != Keys.Home)
+				if (keyCode != Keys.Home)
 				{
-					if (keys == Keys.End)
+					if (keyCode == Keys.End)
 					{
 						base.IsKeyDown = true;
 						this.Value.AsDouble = this.ScaleRange.Max;
@@ -783,10 +771,10 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			p.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			double angle = this.I_Range.ValueToAngle(this.ScaleDisplay.ValueClamped(this.Value.AsDouble));
-			double angle2 = this.I_Range.ValueToAngle(this.ScaleDisplay.ValueClamped(this.ScaleRange.Min));
+			double minAngle = this.I_Range.ValueToAngle(this.ScaleDisplay.ValueClamped(this.ScaleRange.Min));
 			// While the switch is off the pointer is drawn OffsetAngle degrees before the value
 			// angle, 20 by default, pointing at the off position rather than the scale.
-			double angle3 = angle - this.OffSwitch.OffsetAngle;
+			double offAngle = angle - this.OffSwitch.OffsetAngle;
 			if (this.ScaleDisplay.TextAlignment == StringAlignmentAngular.RotationScaleAligned || this.ScaleDisplay.TextAlignment == StringAlignmentAngular.RotationAligned)
 			{
 				p.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
@@ -805,13 +793,13 @@ namespace ValvoNia.Instrumentation.Standard
 			}
 			if (this.OffSwitch.Enabled && !this.OffSwitch.On)
 			{
-				((IPointerKnob)this.Pointer).Draw(p, this.I_Display.CenterPoint, angle3, ((IKnobBody)this.Body).RadiusEdge);
+				((IPointerKnob)this.Pointer).Draw(p, this.I_Display.CenterPoint, offAngle, ((IKnobBody)this.Body).RadiusEdge);
 			}
 			else
 			{
 				((IPointerKnob)this.Pointer).Draw(p, this.I_Display.CenterPoint, angle, ((IKnobBody)this.Body).RadiusEdge);
 			}
-			((IKnobOffSwitch)this.OffSwitch).Draw(p, this.I_Display.CenterPoint, angle2, ((IKnobBody)this.Body).RadiusEdge);
+			((IKnobOffSwitch)this.OffSwitch).Draw(p, this.I_Display.CenterPoint, minAngle, ((IKnobBody)this.Body).RadiusEdge);
 			// Saved for mouse handling, which turns pointer positions into angles about this
 			// centre.
 			this.m_CenterPoint = this.I_Display.CenterPoint;
