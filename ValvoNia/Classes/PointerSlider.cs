@@ -65,11 +65,11 @@ namespace ValvoNia.Classes
 		}
 		bool ShouldSerializeIndicator()
 		{
-			return ((ISubClassBase)this.Indicator).ShouldSerialize();
+			return this.Indicator.ShouldSerialize();
 		}
 		void ResetIndicator()
 		{
-			((ISubClassBase)this.Indicator).ResetToDefault();
+			this.Indicator.ResetToDefault();
 		}
 		/// <summary>
 		/// Since this class is hidden in the Property Page, this sub element will make the PointerSlider indicator visible.

@@ -142,9 +142,8 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
-			bool loading = base.Loading;
 			Size result;
-			if (loading)
+			if (base.Loading)
 			{
 				// While loading, Size.Empty is returned and no graphics are created, because the
 				// scale settings may still be half restored.
@@ -171,61 +170,50 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override void PropertyChangedHook(object sender, string propertyName)
 		{
-			bool flag = sender == this.ScaleDisplay;
-			if (flag)
+			if (sender == this.ScaleDisplay)
 			{
 				base.DoAutoSize();
 			}
-			bool flag2 = sender == this.ScaleDisplay.GeneratorAuto;
-			if (flag2)
+			if (sender == this.ScaleDisplay.GeneratorAuto)
 			{
 				base.DoAutoSize();
 			}
-			bool flag3 = sender == this.ScaleDisplay.GeneratorFixed;
-			if (flag3)
+			if (sender == this.ScaleDisplay.GeneratorFixed)
 			{
 				base.DoAutoSize();
 			}
-			bool flag4 = sender == this.ScaleDisplay.TickMid;
-			if (flag4)
+			if (sender == this.ScaleDisplay.TickMid)
 			{
 				base.DoAutoSize();
 			}
-			bool flag5 = sender == this.ScaleDisplay.TickMajor;
-			if (flag5)
+			if (sender == this.ScaleDisplay.TickMajor)
 			{
 				base.DoAutoSize();
 			}
-			bool flag6 = sender == this.ScaleDisplay.TickMinor;
-			if (flag6)
+			if (sender == this.ScaleDisplay.TickMinor)
 			{
 				base.DoAutoSize();
 			}
-			bool flag7 = sender == this.ScaleDisplay.TextFormatting;
-			if (flag7)
+			if (sender == this.ScaleDisplay.TextFormatting)
 			{
 				base.DoAutoSize();
 			}
-			bool flag8 = sender == this.ScaleRange;
-			if (flag8)
+			if (sender == this.ScaleRange)
 			{
 				base.DoAutoSize();
 			}
 			// Only Style and Width of the pointer affect the auto-size width. Height changes only
 			// the vertical inset and leaves width unchanged.
-			bool flag9 = sender == this.Pointer && propertyName == "Style";
-			if (flag9)
+			if (sender == this.Pointer && propertyName == "Style")
 			{
 				base.DoAutoSize();
 			}
-			bool flag10 = sender == this.Pointer && propertyName == "Width";
-			if (flag10)
+			if (sender == this.Pointer && propertyName == "Width")
 			{
 				base.DoAutoSize();
 			}
 			// The control's own Font drives scale text size and so the scale depth.
-			bool flag11 = sender == this && propertyName == "Font";
-			if (flag11)
+			if (sender == this && propertyName == "Font")
 			{
 				base.DoAutoSize();
 			}
@@ -382,8 +370,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override void InternalOnMouseMove(MouseEventArgs e)
 		{
-			bool flag = !base.IsMouseDown;
-			if (!flag)
+			if (base.IsMouseDown)
 			{
 				MouseControlStyleSlider mouseControlStyle = this.UIControl.MouseControlStyle;
 				if (mouseControlStyle != MouseControlStyleSlider.Slide)
@@ -402,15 +389,14 @@ namespace ValvoNia.Instrumentation.Standard
 					// 40 px on a 200 px scale with Span 100 gives 20. Screen Y grows downward, so
 					// without Reverse the delta is subtracted to make an upward drag raise the
 					// value.
-					double num = (double)(e.Y - base.MouseDownY) / (double)this.I_Display.PixelsSpan * this.ScaleRange.Span;
-					bool reverse = this.ScaleRange.Reverse;
-					if (reverse)
+					double delta = (double)(e.Y - base.MouseDownY) / (double)this.I_Display.PixelsSpan * this.ScaleRange.Span;
+					if (this.ScaleRange.Reverse)
 					{
-						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.m_MouseDownValue + num);
+						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.m_MouseDownValue + delta);
 					}
 					else
 					{
-						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.m_MouseDownValue - num);
+						this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.m_MouseDownValue - delta);
 					}
 				}
 			}
@@ -418,8 +404,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override void InternalOnMouseUp(MouseEventArgs e)
 		{
-			bool isMouseDown = base.IsMouseDown;
-			if (isMouseDown)
+			if (base.IsMouseDown)
 			{
 				base.IsMouseDown = false;
 			}
@@ -429,34 +414,31 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override void InternalOnMouseWheel(MouseEventArgs e)
 		{
-			bool flag = !this.UIControl.MouseWheelEnabled;
-			if (!flag)
+			if (this.UIControl.MouseWheelEnabled)
 			{
-				UIStepSizeStyle stepSizeStyle = this.UIControl.StepSizeStyle;
-				double num;
-				if (stepSizeStyle != UIStepSizeStyle.Absolute)
+				double step;
+				if (this.UIControl.StepSizeStyle != UIStepSizeStyle.Absolute)
 				{
 					// In Percent style the step is a share of the span. Example: Span 100 and
 					// StepSizeWheel 1 give a step of 1.0 per wheel notch; Span 500 gives 5.0.
-					num = this.ScaleRange.Span * this.UIControl.StepSizeWheel / 100.0;
+					step = this.ScaleRange.Span * this.UIControl.StepSizeWheel / 100.0;
 				}
 				else
 				{
-					num = this.UIControl.StepSizeWheel;
+					step = this.UIControl.StepSizeWheel;
 				}
 				// The wheel step is wrapped in its own begin/end pair because, unlike dragging, it
 				// has no mouse-up to close it.
 				this.Value.BeginUserUpdate();
 				// Only the sign of Delta is used, so one event moves one step no matter how many
 				// notches it carries. A Delta of 0 counts as downward.
-				bool flag2 = e.Delta > 0;
-				if (flag2)
+				if (e.Delta > 0)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + step);
 				}
 				else
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - step);
 				}
 				this.Value.EndUserUpdate();
 			}
@@ -464,9 +446,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override bool IsInputKey(Keys keyData)
 		{
-			Keys keys = keyData;
-			bool result;
-			switch (keys)
+			switch (keyData)
 			{
 			// Arrow, page, Home and End keys are claimed as input so Windows Forms passes them to
 			// the key handler instead of using them for focus navigation.
@@ -478,74 +458,62 @@ namespace ValvoNia.Instrumentation.Standard
 			case Keys.Up:
 			case Keys.Right:
 			case Keys.Down:
-				result = true;
-				return result;
+				return true;
 			}
-			result = base.IsInputKey(keyData);
-			return result;
+			return base.IsInputKey(keyData);
 		}
 
 		protected override void InternalOnKeyDown(KeyEventArgs e)
 		{
-			bool flag = !this.UIControl.KeyboardEnabled;
-			if (!flag)
+			if (this.UIControl.KeyboardEnabled)
 			{
-				UIStepSizeStyle stepSizeStyle = this.UIControl.StepSizeStyle;
-				double num;
-				double num2;
-				if (stepSizeStyle != UIStepSizeStyle.Absolute)
+				double arrowStep;
+				double pageStep;
+				if (this.UIControl.StepSizeStyle != UIStepSizeStyle.Absolute)
 				{
 					// Arrow and page steps are derived the same way as the wheel step. Example:
 					// Span 100 with StepSizePage 10 makes PageUp add 10.
-					num = this.ScaleRange.Span * this.UIControl.StepSizeArrow / 100.0;
-					num2 = this.ScaleRange.Span * this.UIControl.StepSizePage / 100.0;
+					arrowStep = this.ScaleRange.Span * this.UIControl.StepSizeArrow / 100.0;
+					pageStep = this.ScaleRange.Span * this.UIControl.StepSizePage / 100.0;
 				}
 				else
 				{
-					num = this.UIControl.StepSizeArrow;
-					num2 = this.UIControl.StepSizePage;
+					arrowStep = this.UIControl.StepSizeArrow;
+					pageStep = this.UIControl.StepSizePage;
 				}
 				// These checks are independent ifs, not else-ifs, but KeyCode holds one key, so at
 				// most one branch runs.
-				bool flag2 = e.KeyCode == Keys.Prior;
-				if (flag2)
+				if (e.KeyCode == Keys.Prior)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num2);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + pageStep);
 				}
-				bool flag3 = e.KeyCode == Keys.Up;
-				if (flag3)
+				if (e.KeyCode == Keys.Up)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + arrowStep);
 				}
-				bool flag4 = e.KeyCode == Keys.Right;
-				if (flag4)
+				if (e.KeyCode == Keys.Right)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble + arrowStep);
 				}
-				bool flag5 = e.KeyCode == Keys.Next;
-				if (flag5)
+				if (e.KeyCode == Keys.Next)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num2);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - pageStep);
 				}
-				bool flag6 = e.KeyCode == Keys.Down;
-				if (flag6)
+				if (e.KeyCode == Keys.Down)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - arrowStep);
 				}
-				bool flag7 = e.KeyCode == Keys.Left;
-				if (flag7)
+				if (e.KeyCode == Keys.Left)
 				{
-					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - num);
+					this.Value.AsDouble = this.ScaleDisplay.ValueClamped(this.Value.AsDouble - arrowStep);
 				}
-				bool flag8 = e.KeyCode == Keys.Home;
-				if (flag8)
+				if (e.KeyCode == Keys.Home)
 				{
 					// Home and End set the range ends directly without ValueClamped, since Min and
 					// Max are already the ends.
 					this.Value.AsDouble = this.ScaleRange.Min;
 				}
-				bool flag9 = e.KeyCode == Keys.End;
-				if (flag9)
+				if (e.KeyCode == Keys.End)
 				{
 					this.Value.AsDouble = this.ScaleRange.Max;
 				}
@@ -554,8 +522,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private void OnValueChanged(object sender, ValueDoubleEventArgs e)
 		{
-			bool flag = this.ValueChanged != null;
-			if (flag)
+			if (this.ValueChanged != null)
 			{
 				this.ValueChanged(this, e);
 			}
@@ -563,8 +530,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private void OnValueBeforeChange(object sender, ValueDoubleEventArgs e)
 		{
-			bool flag = this.ValueBeforeChange != null;
-			if (flag)
+			if (this.ValueBeforeChange != null)
 			{
 				this.ValueBeforeChange(this, e);
 			}
@@ -575,32 +541,31 @@ namespace ValvoNia.Instrumentation.Standard
 			// The pointer is drawn at the clamped value, so an out-of-range Value pins it to the
 			// nearer end instead of drawing outside the track.
 			double value = this.ScaleDisplay.ValueClamped(this.Value.AsDouble);
-			int val;
+			int edgeRef;
 			Rectangle pointer_bounds;
 			if (this.ScaleDisplay.Direction == SideDirection.RightOrBottom)
 			{
 				pointer_bounds = new Rectangle(p.Left, p.Top, this.Pointer.Width, p.Height);
-				val = pointer_bounds.Right;
+				edgeRef = pointer_bounds.Right;
 			}
 			else
 			{
 				pointer_bounds = new Rectangle(p.Right - this.Pointer.Width, p.Top, this.Pointer.Width, p.Height);
-				val = pointer_bounds.Left;
+				edgeRef = pointer_bounds.Left;
 			}
 			p.Graphics.FillRectangle(p.Graphics.Brush(base.BackColor), 0, 0, base.Width, base.Height);
 			this.I_Display.SetClipEnds(p.Top, p.Bottom);
 			this.I_Display.SetBoundsEnds(p.Top + this.Pointer.Height / 2, p.Bottom - this.Pointer.Height / 2);
 			// EdgeRef is the pointer column's inner edge, so the scale is drawn next to the
 			// pointer on whichever side Direction selects.
-			this.I_Display.EdgeRef = val;
+			this.I_Display.EdgeRef = edgeRef;
 			this.I_Display.Generate(p);
 			this.I_Display.Draw(p);
 			// The pointer bounds are rebuilt from the pixel ends computed by Generate, so Generate
 			// must run first.
 			pointer_bounds = Rectangle.FromLTRB(pointer_bounds.Left, this.I_Display.PixelsLow - this.Pointer.Height / 2, pointer_bounds.Right, this.I_Display.PixelsHigh + this.Pointer.Height / 2);
 			this.I_Pointer.Draw(p, pointer_bounds, this.ScaleDisplay.ValueToPixels(value), base.IsMouseDown, this.ScaleDisplay.Direction);
-			bool flag = this.UIControl.FocusRectangleShow && this.Focused;
-			if (flag)
+			if (this.UIControl.FocusRectangleShow && this.Focused)
 			{
 				p.Graphics.DrawFocusRectangle(p.PenRectangle, base.BackColor);
 			}

@@ -126,7 +126,6 @@ namespace ValvoNia.Instrumentation.Standard
 				//----
                 Graphics g = CreateGraphics();
 				GraphicsAPI dc = new GraphicsAPI(g);
-				DrawStringFormat fmt = DrawStringFormat.GenericTypographic;
 				float maxWidth = 0;
 				// Measures each label in both fonts because either one may be active, so the width
 				// must fit the wider.
@@ -285,7 +284,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private void OnValueChanged(object sender, ValueIntegerEventArgs e)
 		{
-			if (ValueChanged != null) ValueChanged((object) this, e);
+			if (ValueChanged != null) ValueChanged(this, e);
 		}
 
 		[Category("ValvoNia")]
@@ -294,7 +293,7 @@ namespace ValvoNia.Instrumentation.Standard
 		//note: use this event to create ranges
 		private void OnValueBeforeChange(object sender, ValueIntegerEventArgs e)
 		{
-			if (ValueBeforeChange != null) ValueBeforeChange((object) this, e);
+			if (ValueBeforeChange != null) ValueBeforeChange(this, e);
 		}
 
 		#endregion
@@ -534,16 +533,16 @@ namespace ValvoNia.Instrumentation.Standard
 			{
 				pointerRectangle = new Rectangle(p.Right - 2 - Pointer.Width, m_ScaleTop - labelSpace/2, Pointer.Width, m_ScaleHeight + labelSpace);
 			}
-			int valuePoint = Value.AsInteger;
+			int valueIndex = Value.AsInteger;
 			// The value is clamped only for drawing, so an out-of-range value still shows the
 			// pointer at an end position.
-			if (valuePoint < 0)
+			if (valueIndex < 0)
 			{
-				valuePoint = 0;
+				valueIndex = 0;
 			}
-			if (valuePoint >= Items.Count)
+			if (valueIndex >= Items.Count)
 			{
-				valuePoint = Items.Count - 1;
+				valueIndex = Items.Count - 1;
 			}
 			int pointerY;
 			// One item sits mid-scale; the general formula would divide by zero.
@@ -555,7 +554,7 @@ namespace ValvoNia.Instrumentation.Standard
 			{
 				// Multiplying before dividing keeps integer precision. Example: bottom 90, height
 				// 80, 5 items, index 2 gives 90 - 160/4 = 50.
-				pointerY = m_ScaleBottom - valuePoint*m_ScaleHeight/(Items.Count - 1);
+				pointerY = m_ScaleBottom - valueIndex*m_ScaleHeight/(Items.Count - 1);
 			}
 			((IPointerSlider)Pointer).Draw(p, pointerRectangle, pointerY, IsMouseDown, ScaleDisplay.Direction);
 			//----
@@ -575,7 +574,7 @@ namespace ValvoNia.Instrumentation.Standard
 				Rectangle textRectangle;
 				for (i = 0; i < Items.Count; i++)
 				{
-					if (i == valuePoint)
+					if (i == valueIndex)
 					{
 						valueFont = ScaleDisplay.TextActiveFont;
 						valueForeColor = ScaleDisplay.TextActiveForeColor;

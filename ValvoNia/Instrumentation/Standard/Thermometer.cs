@@ -462,56 +462,56 @@ namespace ValvoNia.Instrumentation.Standard
 			{	I_Display.EdgeRef = rtube.Left - ScaleDisplay.Margin; }
 
 			// Calculate the pixel position in the tube.
-			int bulbpos = ScaleDisplay.ValueToPixels(Value.AsDouble) - 1;
+			int fillTop = ScaleDisplay.ValueToPixels(Value.AsDouble) - 1;
 			// Values outside the range can map beyond the tube, so the fill is clamped to it.
-			if (bulbpos < rtube.Top) {	bulbpos = rtube.Top; }
-			if (bulbpos > rtube.Bottom) {	bulbpos = rtube.Bottom; }
+			if (fillTop < rtube.Top) {	fillTop = rtube.Top; }
+			if (fillTop > rtube.Bottom) {	fillTop = rtube.Bottom; }
 
 			// Base tube.
-			Color base1 = iColors.Darken2(Pointer.BackColor);
-			Color base2 = iColors.ToBright(Pointer.BackColor);
+			Color tubeDark = iColors.Darken2(Pointer.BackColor);
+			Color tubeBright = iColors.ToBright(Pointer.BackColor);
 
-			GraphicsPath gpath = new GraphicsPath();
+			GraphicsPath tubePath = new GraphicsPath();
 			// A top half-circle of tube width rounds the tube top, and the path closes along the
 			// bottom.
-			gpath.AddArc(rtube.Left, rtube.Top, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
-			gpath.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
-			p.Graphics.FillTube3D(rtube, gpath, base1, base2, Orientation.Vertical, 0.25f, false);
-			gpath.Dispose();
+			tubePath.AddArc(rtube.Left, rtube.Top, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
+			tubePath.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
+			p.Graphics.FillTube3D(rtube, tubePath, tubeDark, tubeBright, Orientation.Vertical, 0.25f, false);
+			tubePath.Dispose();
 
 			// Pointer Tube.
-			Color ptr1 = iColors.Darken2(Pointer.ForeColor);
-			Color ptr2 = iColors.ToBright(Pointer.ForeColor);
+			Color fillDark = iColors.Darken2(Pointer.ForeColor);
+			Color fillBright = iColors.ToBright(Pointer.ForeColor);
 
-			GraphicsPath gpath2 = new GraphicsPath();
+			GraphicsPath fillPath = new GraphicsPath();
 			// The fill uses the same rounded top, starting at the value position.
-			gpath2.AddArc(rtube.Left, bulbpos, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
-			gpath2.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
-			p.Graphics.FillTube3D(rtube, gpath2, ptr1, ptr2, Orientation.Vertical, 0.25f, false);
-			gpath2.Dispose();
+			fillPath.AddArc(rtube.Left, fillTop, Pointer.TubeWidth, Pointer.TubeWidth, 180.0f, 180.0f);
+			fillPath.AddLine(rtube.Right, rtube.Bottom, rtube.Left, rtube.Bottom);
+			p.Graphics.FillTube3D(rtube, fillPath, fillDark, fillBright, Orientation.Vertical, 0.25f, false);
+			fillPath.Dispose();
 
 			// Pointer Bulb.
-			GraphicsPath gpath3 = new GraphicsPath();
-			gpath3.AddEllipse(rbulb);
+			GraphicsPath bulbPath = new GraphicsPath();
+			bulbPath.AddEllipse(rbulb);
 
 			// Define a path gradient brush, set up and perform
 			// the fill.
-			PathGradientBrush pb = new PathGradientBrush(gpath3);
-			pb.CenterColor = ptr2;
+			PathGradientBrush pb = new PathGradientBrush(bulbPath);
+			pb.CenterColor = fillBright;
 			// The highlight sits a quarter tube width up and left of the bulb centre. With
 			// TubeWidth 12 that is 3 pixels.
 			pb.CenterPoint = new PointF(alignx - (Pointer.TubeWidth / 4.0f), p.Bottom - (Pointer.BulbWidth / 2.0f) - (Pointer.TubeWidth / 4.0f));
 
 			// Set surrounding colors.
-			pb.SurroundColors = new Color[] { ptr1 };
+			pb.SurroundColors = new Color[] { fillDark };
 
 			// Fill path with light brush
-			p.Graphics.FillPath(pb, gpath3);
+			p.Graphics.FillPath(pb, bulbPath);
 			pb.Dispose();
-			gpath3.Dispose();
+			bulbPath.Dispose();
 
 			// The outline is drawn after the fill so it stays visible.
-			p.Graphics.DrawEllipse(p.Graphics.Pen(ptr1), rbulb);
+			p.Graphics.DrawEllipse(p.Graphics.Pen(fillDark), rbulb);
 
 
 			// Draw the scale.
