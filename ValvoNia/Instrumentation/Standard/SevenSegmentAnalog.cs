@@ -125,10 +125,10 @@ namespace ValvoNia.Instrumentation.Standard
 				charCount = DigitCount + 1;
 			 else
 				charCount = DigitCount;
-			Size seg = Segment.GetRequiredSize(0);
+			Size digitSize = Segment.GetRequiredSize(Segment7Character.Number0);
 			// Each cell gets the segment width plus spacing plus one pixel, and the trailing
 			// spacing is removed. Example: width 10, spacing 2, 6 cells gives 13 * 6 - 2 = 76.
-			return new Size((seg.Width + DigitSpacing + 1) * charCount - DigitSpacing, seg.Height + 1);
+			return new Size((digitSize.Width + DigitSpacing + 1) * charCount - DigitSpacing, digitSize.Height + 1);
 		}
 
 		protected override void PropertyChangedHook (object sender, string propertyName)
@@ -308,10 +308,10 @@ namespace ValvoNia.Instrumentation.Standard
 			int digitWidth = (p.Width + 0 - DigitSpacing * (charCount - 1)) / charCount;
 			int digitIndent = (p.Width - charCount * (digitWidth + DigitSpacing) + DigitSpacing) / 2;
 
-			string value = Convert2.ToString(m_Precision);
+			string precisionText = Convert2.ToString(m_Precision);
 			// The absolute value is formatted with a fixed number of decimals in the invariant
 			// culture, so the separator is always '.'. The sign is drawn separately.
-			string valueFormatted = string.Format(CultureInfo.InvariantCulture, "{0:f" + value + "}", Math.Abs(Value.AsDouble));
+			string valueFormatted = string.Format(CultureInfo.InvariantCulture, "{0:f" + precisionText + "}", Math.Abs(Value.AsDouble));
 			// The point is removed so that every character maps to one digit cell. Example:
 			// Precision 1 and -12.34 give "12.3", then "123", then "  123" when DigitCount is 5
 			// with space padding.

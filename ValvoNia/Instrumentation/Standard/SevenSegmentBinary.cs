@@ -100,10 +100,10 @@ namespace ValvoNia.Instrumentation.Standard
 		protected override Size CalculateAutoSize (int innerWidth, int innerHeight)
 		{
 
-			Size seg = Segment.GetRequiredSize(0);
+			Size digitSize = Segment.GetRequiredSize(Segment7Character.Number0);
 			// This is the same cell sizing as the analog readout, but always with exactly
 			// DigitCount cells.
-			return new Size((seg.Width + DigitSpacing + 1) * DigitCount - DigitSpacing, seg.Height + 1);
+			return new Size((digitSize.Width + DigitSpacing + 1) * DigitCount - DigitSpacing, digitSize.Height + 1);
 		}
 
 		protected override void PropertyChangedHook (object sender, string propertyName)
@@ -224,8 +224,8 @@ namespace ValvoNia.Instrumentation.Standard
 			int digitIndent = (p.Width - DigitCount * (digitWidth + DigitSpacing) + DigitSpacing) / 2;
 
 			// The string is expected to be padded to DigitCount characters using the leading
-			// style, because the loop below indexes value[i] for every cell.
-			string value = TextFormatInteger.ToString(Value.AsLong, TextFormatIntegerStyle.Binary, DigitCount, DigitLeadingStyle);
+			// style, because the loop below indexes digits[i] for every cell.
+			string digits = TextFormatInteger.ToString(Value.AsLong, TextFormatIntegerStyle.Binary, DigitCount, DigitLeadingStyle);
 
 			iRectangle drawRec = new iRectangle(p.DrawRectangle);
 			drawRec.Left = p.Left + digitIndent;
@@ -238,7 +238,7 @@ namespace ValvoNia.Instrumentation.Standard
 						Segment.Draw(p, drawRec, Segment.ConvertChar('>'));
 					}
 				} else {
-					Segment.Draw(p, drawRec, Segment.ConvertChar(value[i]));
+					Segment.Draw(p, drawRec, Segment.ConvertChar(digits[i]));
 				}
 				drawRec.OffsetX(digitWidth + DigitSpacing);
 			}

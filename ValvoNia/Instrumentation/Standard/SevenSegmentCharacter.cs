@@ -76,7 +76,7 @@ namespace ValvoNia.Instrumentation.Standard
 		{
 			base.SetDefaults();
 
-			Value = 0;
+			Value = Segment7Character.Number0;
 			Border.Style = BorderStyleControl.RaisedOuter;
 			Border.ThicknessDesired = 3;
 			Outline.Thickness = 3;
@@ -107,8 +107,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 			// The auto-size follows the chosen character, because different characters can need
 			// different sizes. This is why a change to Value triggers DoAutoSize.
-			Size seg = Segment.GetRequiredSize(Value);
-			return new Size(seg.Width, seg.Height);
+			return Segment.GetRequiredSize(Value);
 		}
 
 		protected override void PropertyChangedHook (object sender, string propertyName)

@@ -148,12 +148,9 @@ namespace ValvoNia.Instrumentation.Standard
             int ColonWidth = Segment.GetRequiredSize(Types.Segment7Character.Colon).Width;
 
 			// determine required size
-			Size Result = new Size(
+			return new Size(
 				(DigitSize.Width + DigitSpacing + 1) * m_CharCount + (ColonWidth + DigitSpacing + 1) * m_ColonCount - DigitSpacing,
 		        DigitSize.Height + 1);
-
-			// return result
-			return Result;
 		}
 
 
@@ -586,25 +583,25 @@ namespace ValvoNia.Instrumentation.Standard
 			// These counts are recomputed from the Show flags on every call, so they must be
 			// refreshed before any size or layout arithmetic uses them.
 			m_CharCount = 0;
-			int ColonCount = 0;
+			int BlockCount = 0;
 
 
 			if(ShowHours)
 			{
 				m_CharCount += 2;
-				ColonCount++;
+				BlockCount++;
 			}
 
 			if(ShowMinutes)
 			{
 				m_CharCount += 2;
-				ColonCount++;
+				BlockCount++;
 			}
 
 			if(ShowSeconds)
 			{
 				m_CharCount += 2;
-				ColonCount++;
+				BlockCount++;
 			}
 
 			if(ShowMilliseconds)
@@ -617,7 +614,7 @@ namespace ValvoNia.Instrumentation.Standard
 			// One colon separates each pair of adjacent blocks among hours, minutes and seconds,
 			// so the colon count is one less than the number of those blocks shown. Milliseconds
 			// add no colon because they are preceded by a period instead.
-			m_ColonCount = ColonCount - 1;
+			m_ColonCount = BlockCount - 1;
 
 			// verify
 			if(m_ColonCount < 0)
@@ -680,7 +677,7 @@ namespace ValvoNia.Instrumentation.Standard
 		/// <summary>
 		/// The <b>DrawBlock</b> method.
 		/// </summary>
-		private void DrawBlock(Classes.PaintArgs p, Classes.iRectangle r, ref bool NeedsColon, int Value, int Length, bool NeedsPeriod)
+		private void DrawBlock(Classes.PaintArgs p, Classes.iRectangle r, ref bool NeedsColon, int BlockValue, int Length, bool NeedsPeriod)
 		{
 			if (NeedsPeriod)
 			{
@@ -703,20 +700,20 @@ namespace ValvoNia.Instrumentation.Standard
                 r.OffsetX(m_ColonWidth + DigitSpacing);
 			}
 
-			string Buffer = Classes.Convert2.ToString(Value);
+			string Digits = Classes.Convert2.ToString(BlockValue);
 
 			// build string
-			while (Buffer.Length < Length)
+			while (Digits.Length < Length)
 			{
 				// Values shorter than the block length are padded with leading zeros, so 7 minutes
 				// draws as 07. A value longer than the block is cut to its first Length characters
 				// by the loop below.
-				Buffer = '0' + Buffer;
+				Digits = '0' + Digits;
 			}
 
 			for (int n = 0; n < Length; n++)
 			{
-			    Types.Segment7Character c = Segment.ConvertChar(Buffer[n]);
+			    Types.Segment7Character c = Segment.ConvertChar(Digits[n]);
 
 			    r.Width = m_DigitWidth;
 				Segment.Draw(p, r, c);
@@ -778,11 +775,11 @@ namespace ValvoNia.Instrumentation.Standard
 			{
                 HourVal = Value.AsDateTime.Hour;
 			}
-		    int totalDigitWidth = (5 * p.Width);
+		    int widthInFifths = (5 * p.Width);
 			// A colon is laid out as one fifth of a digit, so width is shared in fifths: each
 			// digit takes 5 parts and each colon 1. For 126 pixels, 6 digits, 2 colons and a
 			// spacing of 2: (630 - 5*2*7) / 32 = 17, giving colons of 3 pixels.
-			m_DigitWidth = (totalDigitWidth - 5 * DigitSpacing * (m_CharCount + m_ColonCount - 1)) / (5 * m_CharCount + m_ColonCount);
+			m_DigitWidth = (widthInFifths - 5 * DigitSpacing * (m_CharCount + m_ColonCount - 1)) / (5 * m_CharCount + m_ColonCount);
 			m_ColonWidth = m_DigitWidth / 5;
 			// Centers the row by splitting the unused width evenly on both sides; the trailing
 			// spacing after the last character is added back because it takes no room.

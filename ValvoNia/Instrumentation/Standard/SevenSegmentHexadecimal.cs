@@ -11,7 +11,7 @@ using ToolboxBitmaps;
 namespace ValvoNia.Instrumentation.Standard
 {
 	/// <summary>
-	/// Component SevenSegmentHexidecimal.
+	/// Component SevenSegmentHexadecimal.
 	/// </summary>
 	[DefaultEvent("ValueChanged")]
 	[DesignerCategory("code")]
@@ -110,7 +110,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 
 	    /// <summary>
-        /// Returns the default size for the sevensegmenthexidecimal.
+        /// Returns the default size for the sevensegmenthexadecimal.
 	    /// </summary>
 	    protected override Size GetDefaultSize()
 	    {
@@ -120,7 +120,7 @@ namespace ValvoNia.Instrumentation.Standard
 
 		/// <summary>
 		/// Returns the size that is calculated to completely
-		/// fit the sevensegmenthexidecimal, based on the supplied inner width and height of the sevensegmenthexidecimal.
+		/// fit the sevensegmenthexadecimal, based on the supplied inner width and height of the sevensegmenthexadecimal.
 		/// </summary>
 		protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
@@ -128,18 +128,15 @@ namespace ValvoNia.Instrumentation.Standard
 			Size DigitSize = Segment.GetRequiredSize(Types.Segment7Character.Number0);
 
 			// determine required size
-			Size Result = new Size(
+			return new Size(
 				(DigitSize.Width + DigitSpacing + 1) * DigitCount - DigitSpacing,
 				DigitSize.Height + 1);
-
-			// return result
-			return Result;
 		}
 
 
 		/// <summary>
 		/// The <b>PropertyChangedHook</b> method is called every time a
-		/// property is changed in the sevensegmenthexidecimal class.
+		/// property is changed in the sevensegmenthexadecimal class.
 		/// </summary>
 		/// <param name="sender">
 		/// The object that caused the property to change.
@@ -409,7 +406,7 @@ namespace ValvoNia.Instrumentation.Standard
 			int LeftOffset = (p.Width - DigitCount*(DigitWidth + DigitSpacing) + DigitSpacing) / 2;
 
 			// get characters
-			string Text = Classes.TextFormatInteger.ToString(Value.AsLong, Types.TextFormatIntegerStyle.Hexadecimal,
+			string Digits = Classes.TextFormatInteger.ToString(Value.AsLong, Types.TextFormatIntegerStyle.Hexadecimal,
 			                                                   DigitCount, DigitLeadingStyle);
 
 			// init rectangle
@@ -436,9 +433,9 @@ namespace ValvoNia.Instrumentation.Standard
 				}
 				else
 				{
-					// Text is assumed to hold at least DigitCount characters when there is no
+					// Digits is assumed to hold at least DigitCount characters when there is no
 					// overflow, padded by the chosen leading style.
-					Segment.Draw(p, r, Segment.ConvertChar(Text[n]));
+					Segment.Draw(p, r, Segment.ConvertChar(Digits[n]));
 				}
                 r.OffsetX(DigitWidth + DigitSpacing);
 			}

@@ -2,7 +2,6 @@ using ValvoNia.Classes;
 using ValvoNia.Delegates;
 using ValvoNia.Design;
 using ValvoNia.Instrumentation;
-using ValvoNia.Interfaces;
 using ValvoNia.Types;
 using System;
 using System.ComponentModel;
@@ -84,23 +83,22 @@ namespace ValvoNia.Instrumentation.Standard
 
 		protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
 		{
-			int num;
+			int charCount;
 			// The sign takes one extra cell, both here and in DoPaint, so the two calculations
 			// must stay in step.
 			if (this.ShowSign)
 			{
-				num = this.DigitCount + 1;
+				charCount = this.DigitCount + 1;
 			}
 			else
 			{
-				num = this.DigitCount;
+				charCount = this.DigitCount;
 			}
 			// The size needed for the Dot character is used as the size of every cell.
-			Size result = ((ISegment7)this.Segment).GetRequiredSize(Segment7Character.Dot);
+			Size cellSize = this.Segment.GetRequiredSize(Segment7Character.Dot);
 			// The total is n cells with n - 1 gaps, plus one pixel per cell and one in height. For
 			// example, width 14, spacing 2 and 6 cells give 17*6 - 2 = 100.
-			Size result2 = new Size((result.Width + this.DigitSpacing + 1) * num - this.DigitSpacing, result.Height + 1);
-			return result2;
+			return new Size((cellSize.Width + this.DigitSpacing + 1) * charCount - this.DigitSpacing, cellSize.Height + 1);
 		}
 
 		protected override void PropertyChangedHook(object sender, string propertyName)
@@ -127,12 +125,12 @@ namespace ValvoNia.Instrumentation.Standard
 
 		private bool ShouldSerializeValue()
 		{
-			return ((ISubClassBase)this.Value).ShouldSerialize();
+			return this.Value.ShouldSerialize();
 		}
 
 		private void ResetValue()
 		{
-			((ISubClassBase)this.Value).ResetToDefault();
+			this.Value.ResetToDefault();
 		}
 
 		[Category("ValvoNia")]
@@ -287,67 +285,67 @@ namespace ValvoNia.Instrumentation.Standard
 		protected override void DoPaint(PaintArgs p)
 		{
 			p.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-			((IOutline)this.Outline).Draw(p, p.DrawRectangle);
-			int num;
+			this.Outline.Draw(p, p.DrawRectangle);
+			int charCount;
 			if (this.ShowSign)
 			{
-				num = this.DigitCount + 1;
+				charCount = this.DigitCount + 1;
 			}
 			else
 			{
-				num = this.DigitCount;
+				charCount = this.DigitCount;
 			}
 			// Overflow is judged on the magnitude alone, because the sign has its own cell. When
 			// the digits do not fit, every digit cell shows '<' (negative) or '>' (non-negative)
 			// instead of a truncated number. Negating long.MinValue leaves it as it is, whose text
 			// of 20 characters overflows any DigitCount up to 19.
 			long magnitude = this.Value.AsLong < 0L ? -this.Value.AsLong : this.Value.AsLong;
-			bool flag = Convert2.ToString(magnitude, 10).Length > this.DigitCount;
+			bool digitOverrun = Convert2.ToString(magnitude, 10).Length > this.DigitCount;
 			// Each cell gets an equal share of the width after the gaps. For example, width 108, 6
 			// cells and spacing 2 give (108 - 10) / 6 = 16.
-			int num2 = (p.Width - this.DigitSpacing * (num - 1)) / num;
+			int digitWidth = (p.Width - this.DigitSpacing * (charCount - 1)) / charCount;
 			// This centres the row using the pixels left over from integer division. Continuing
 			// the example, (108 - 6*18 + 2) / 2 = 1.
-			int num3 = (p.Width - num * (num2 + this.DigitSpacing) + this.DigitSpacing) / 2;
-			// When not overflowing, text[i] below assumes this string is DigitCount characters
+			int digitIndent = (p.Width - charCount * (digitWidth + this.DigitSpacing) + this.DigitSpacing) / 2;
+			// When not overflowing, digits[i] below assumes this string is DigitCount characters
 			// long, padded by DigitLeadingStyle.
-			string text = TextFormatInteger.ToString(magnitude, TextFormatIntegerStyle.Integer, this.DigitCount, this.DigitLeadingStyle);
-			iRectangle iRectangle = new iRectangle(p.DrawRectangle);
-			iRectangle.Left = p.Left + num3;
-			iRectangle.Width = num2;
+			string digits = TextFormatInteger.ToString(magnitude, TextFormatIntegerStyle.Integer, this.DigitCount, this.DigitLeadingStyle);
+			iRectangle drawRec = new iRectangle(p.DrawRectangle);
+			drawRec.Left = p.Left + digitIndent;
+			drawRec.Width = digitWidth;
 			if (this.ShowSign)
 			{
 				// Zero counts as non-negative, so it shows '+'.
 				if (this.Value.AsLong < 0L)
 				{
-					((ISegment7)this.Segment).Draw(p, iRectangle, this.Segment.ConvertChar('-'));
+					this.Segment.Draw(p, drawRec, this.Segment.ConvertChar('-'));
 				}
 				else
 				{
-					((ISegment7)this.Segment).Draw(p, iRectangle, this.Segment.ConvertChar('+'));
+					this.Segment.Draw(p, drawRec, this.Segment.ConvertChar('+'));
 				}
 				// Advancing by cell width plus spacing keeps the digits aligned with the centred
 				// layout computed above.
-				iRectangle.OffsetX(num2 + this.DigitSpacing);
+				drawRec.OffsetX(digitWidth + this.DigitSpacing);
 			}
 			for (int i = 0; i < this.DigitCount; i++)
 			{
-				if (flag)
+				if (digitOverrun)
 				{
 					if (this.Value.AsLong < 0L)
 					{
-						((ISegment7)this.Segment).Draw(p, iRectangle, this.Segment.ConvertChar('<'));
+						this.Segment.Draw(p, drawRec, this.Segment.ConvertChar('<'));
 					}
 					else
 					{
-						((ISegment7)this.Segment).Draw(p, iRectangle, this.Segment.ConvertChar('>'));
+						this.Segment.Draw(p, drawRec, this.Segment.ConvertChar('>'));
 					}
 				}
 				else
 				{
-					((ISegment7)this.Segment).Draw(p, iRectangle, this.Segment.ConvertChar(text[i]));
+					this.Segment.Draw(p, drawRec, this.Segment.ConvertChar(digits[i]));
 				}
-				iRectangle.OffsetX(num2 + this.DigitSpacing);
+				drawRec.OffsetX(digitWidth + this.DigitSpacing);
 			}
 		}
 	}
