@@ -55,7 +55,7 @@ namespace ValvoNia.Classes
 		}
 
 		/// <summary>
-		/// Sets the edge color of the PointSwitchPanel. The edge is the interior border of the panel. 
+		/// Sets the edge color of the PointerSwitchPanel. The edge is the interior border of the panel. 
 		/// </summary>
 		[Description(""), RefreshProperties(RefreshProperties.All)]
 		public Color EdgeColor // 3.0.2.0

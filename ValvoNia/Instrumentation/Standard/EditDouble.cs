@@ -282,7 +282,7 @@ namespace ValvoNia.Instrumentation.Standard
             if (e.KeyChar == '+')
                 blnIsValid = true;
             // Code 8 is Backspace, which must pass for editing.
-            if (e.KeyChar == (char)8)
+            if (e.KeyChar == (char)Keys.Back)
                 blnIsValid = true;
             if (e.KeyChar == '\t')
                 blnIsValid = true;		// Tab character
@@ -331,7 +331,7 @@ namespace ValvoNia.Instrumentation.Standard
             }
 
             // Did they press the Escape Key?
-            if (e.KeyChar == 27) 
+            if (e.KeyChar == (char)Keys.Escape) 
             {
                 // Force an update to the text on the control face because they are
                 // pressing escape and want to avoid the regular update
@@ -351,12 +351,12 @@ namespace ValvoNia.Instrumentation.Standard
 
           // The first match of the units text is removed case-insensitively, so "12.5 KPA" with
           // units "kPa" becomes "12.5 ".
-          string strUnits = Text.Trim();
-          strUnits = strUnits.ToUpper();
+          string strValue = Text.Trim();
+          strValue = strValue.ToUpper();
           int intLocationUnit =
-              strUnits.IndexOf(TextFormatting.UnitsText.Trim().ToUpper());
+              strValue.IndexOf(TextFormatting.UnitsText.Trim().ToUpper());
           if (intLocationUnit != -1)
-              strUnits = strUnits.Remove(intLocationUnit, TextFormatting.UnitsText.Trim().Length);
+              strValue = strValue.Remove(intLocationUnit, TextFormatting.UnitsText.Trim().Length);
 
           // Did they choose a Date Time style?
           if ((TextFormatting.Style == Types.TextFormatDoubleStyle.DateTime) ||
@@ -365,39 +365,39 @@ namespace ValvoNia.Instrumentation.Standard
               // Text that does not parse is ignored, and Value keeps its old value.
               try
               {
-                  Value.AsDouble = DateTime.Parse(strUnits).ToOADate();
+                  Value.AsDouble = DateTime.Parse(strValue).ToOADate();
               }
               catch
               {
                   // Not a valid format or not clonvertable to OADate
               }
           }
-          else if (strUnits.Length != 0)
+          else if (strValue.Length != 0)
           {
               // Step through each character and strip out valid double chars
-              for (int i = 0; i < strUnits.Length; i++)
+              for (int i = 0; i < strValue.Length; i++)
               {
-                  Boolean blnDoIt = false;
-                  if ((strUnits[i] >= '0') && (strUnits[i] <= '9'))
-                      blnDoIt = true;
-                  if (strUnits[i] == '.')
-                      blnDoIt = true;
-                  if (strUnits[i] == ',')
-                      blnDoIt = true;
-                  if (strUnits[i] == '-')
-                      blnDoIt = true;
-                  if (strUnits[i] == '+')
-                      blnDoIt = true;
+                  Boolean blnKeep = false;
+                  if ((strValue[i] >= '0') && (strValue[i] <= '9'))
+                      blnKeep = true;
+                  if (strValue[i] == '.')
+                      blnKeep = true;
+                  if (strValue[i] == ',')
+                      blnKeep = true;
+                  if (strValue[i] == '-')
+                      blnKeep = true;
+                  if (strValue[i] == '+')
+                      blnKeep = true;
                   // 'e' and 'E' are kept only in exponential style; otherwise "1e3" is reduced to
                   // "13".
                   if ((TextFormatting.Style == Types.TextFormatDoubleStyle.ExponentialNotation) &&
-                      strUnits[i] == 'e')
-                      blnDoIt = true;
+                      strValue[i] == 'e')
+                      blnKeep = true;
                   if ((TextFormatting.Style == Types.TextFormatDoubleStyle.ExponentialNotation) &&
-                      strUnits[i] == 'E')
-                      blnDoIt = true;
-                  if (blnDoIt)
-                      sbNewValue.Append(strUnits[i]);
+                      strValue[i] == 'E')
+                      blnKeep = true;
+                  if (blnKeep)
+                      sbNewValue.Append(strValue[i]);
               }
 
 

@@ -188,47 +188,47 @@ namespace ValvoNia.Instrumentation.Standard
 		//**********************************************************
         protected override void InternalOnKeyPress(KeyPressEventArgs e)
 		{
-			Boolean bHandled = false;
+			Boolean bAllowed = false;
 
 			// Control keys are let through so backspace, tab and the clipboard and undo shortcuts
 			// still work in every base; only printable characters are filtered by the style below.
-			if ( e.KeyChar == (char) Keys.Back) bHandled = true; // ASCII x08
-			if ( e.KeyChar == (char) Keys.Tab) bHandled = true;  // ASCII 9
-			if ( e.KeyChar == (char) Keys.Cancel) bHandled = true;  // ASCII 3 (Ctrl-c)
-			if ( e.KeyChar == (char) 22) bHandled = true; // ASCII 22 (Ctrl-v)
-			if ( e.KeyChar == (char) 24) bHandled = true; // ASCII 24 (Ctrl-x)
-			if ( e.KeyChar == (char) 26) bHandled = true; // ASCII 26 (Ctrl-z)
+			if ( e.KeyChar == (char) Keys.Back) bAllowed = true; // ASCII x08
+			if ( e.KeyChar == (char) Keys.Tab) bAllowed = true;  // ASCII 9
+			if ( e.KeyChar == (char) Keys.Cancel) bAllowed = true;  // ASCII 3 (Ctrl-c)
+			if ( e.KeyChar == (char) 22) bAllowed = true; // ASCII 22 (Ctrl-v)
+			if ( e.KeyChar == (char) 24) bAllowed = true; // ASCII 24 (Ctrl-x)
+			if ( e.KeyChar == (char) 26) bAllowed = true; // ASCII 26 (Ctrl-z)
 
 			// Only digits valid for the current style are accepted here; pasted text is not
 			// checked, so UpdateValue must cope with text that does not parse.
 			if ( TextFormatting.Style == TextFormatIntegerStyle.Decimal)
 			{
 				if ( e.KeyChar >= (char) Keys.D0
-					&& e.KeyChar <= (char) Keys.D9) bHandled = true;
+					&& e.KeyChar <= (char) Keys.D9) bAllowed = true;
 				// A minus sign is accepted at any position, not just first; a misplaced sign is
 				// left for the parse in UpdateValue to reject.
-				if ( e.KeyChar == '-') bHandled = true;
+				if ( e.KeyChar == '-') bAllowed = true;
 			}
             else if (TextFormatting.Style == TextFormatIntegerStyle.Binary)
             {
                 if (e.KeyChar >= (char)Keys.D0
-                    && e.KeyChar <= (char)Keys.D1) bHandled = true;
+                    && e.KeyChar <= (char)Keys.D1) bAllowed = true;
             }
             else if (TextFormatting.Style == TextFormatIntegerStyle.Octal)
             {
                 if (e.KeyChar >= (char)Keys.D0
-                    && e.KeyChar <= (char)Keys.D7) bHandled = true;
+                    && e.KeyChar <= (char)Keys.D7) bAllowed = true;
             }
             else if (TextFormatting.Style == TextFormatIntegerStyle.Hexadecimal)
             {
                 if (e.KeyChar >= (char)Keys.D0
-                    && e.KeyChar <= (char)Keys.D9) bHandled = true;
+                    && e.KeyChar <= (char)Keys.D9) bAllowed = true;
                 if (e.KeyChar >= (char)Keys.A
-                    && e.KeyChar <= (char)Keys.F) bHandled = true;
+                    && e.KeyChar <= (char)Keys.F) bAllowed = true;
                 // Adding 32 to the Keys value of an upper-case letter gives its lower-case
                 // character, so a to f are accepted as well as A to F; 'A' is 65 and 'a' is 97.
                 if (e.KeyChar >= (char)Keys.A + 32
-                    && e.KeyChar <= (char)Keys.F + 32) bHandled = true;
+                    && e.KeyChar <= (char)Keys.F + 32) bAllowed = true;
             }
 
 			// Enter and Escape are consumed here whatever the filter above decided, so neither
@@ -248,7 +248,7 @@ namespace ValvoNia.Instrumentation.Standard
 			{
                 // Setting Handled to true discards the keystroke, so only characters marked as
                 // allowed above reach the text.
-                e.Handled = !bHandled ;
+                e.Handled = !bAllowed ;
 			}
 		}
 		protected override void UpdateValue()

@@ -116,7 +116,7 @@ namespace ValvoNia.Instrumentation.Standard
 		/// </summary>
 		protected override Size CalculateAutoSize(int innerWidth,int innerHeight)
 		{
-			return (Segments as ISegmentsLedBar).RequiredSize;
+			return Segments.RequiredSize;
 		}
 
 		/// <summary>
@@ -290,7 +290,7 @@ namespace ValvoNia.Instrumentation.Standard
 				// 50, segments 0 to 49 are lit.
 				double value		= ScaleRange.PercentToValue((double)i/(double)cnt);
 				bool on				= (value < Value.AsDouble);
-				(Segments as ISegmentsLedBar).Draw( p,on,segRect,ColorSections.GetColor(value,Segments.Color));
+				Segments.Draw( p,on,segRect,ColorSections.GetColor(value,Segments.Color));
 				ScaleDraw.ShiftRectangle(segRect, (Segments.Thickness + Segments.Separation), ScaleRange.Reverse);
 			}
 		}

@@ -315,18 +315,17 @@ namespace ValvoNia.Instrumentation.Standard
 			}
 			// Converts pixel lengths to scale units. With span 100, each segment covers 100/186*3
 			// ≈ 1.61, and each step is 100/186*6 ≈ 3.23.
-			double		span		= ScaleRange.Span/arclenpixels*Segments.Thickness;
-			double		per			= ScaleRange.Span/arclenpixels*(Segments.Thickness + Segments.Separation);
+			double		segmentSpan	= ScaleRange.Span/arclenpixels*Segments.Thickness;
+			double		stepSpan	= ScaleRange.Span/arclenpixels*(Segments.Thickness + Segments.Separation);
 			for (int i=0; i<cnt; i++)
 			{
 				// A segment lights only while its start value is strictly below Value.
-				double	val			= ScaleRange.Min + i*per;
+				double	val			= ScaleRange.Min + i*stepSpan;
 				bool	on			= (val < Value.AsDouble);
-				double	angStart	= (ScaleRange as IScaleRangeAngular).ValueToAngle(val);
+				double	angStart	= ScaleRange.ValueToAngle(val);
 
-				// angSpan holds the angle of the segment's end value, not a width in degrees.
-				double angSpan		= (ScaleRange as IScaleRangeAngular).ValueToAngle(val + span);
-				(Segments as ISegmentsLedSpiral).Draw(p,on,(float)angStart,(float)angSpan,
+				double angEnd		= ScaleRange.ValueToAngle(val + segmentSpan);
+				Segments.Draw(p,on,(float)angStart,(float)angEnd,
 						InnerRadius, ColorSections.GetColor(val,Segments.Color));
 			}
 		}

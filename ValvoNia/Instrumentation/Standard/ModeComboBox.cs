@@ -170,9 +170,9 @@ namespace ValvoNia.Instrumentation.Standard
 			// The base list holds only the texts, in the same order as Items, so a base index maps
 			// straight to Items[index].
 			base.Items.Clear();
-			foreach(ModeComboBoxItem current in this.Items)
+			foreach(ModeComboBoxItem item in this.Items)
 			{
-				base.Items.Add(current.Text);
+				base.Items.Add(item.Text);
 			}
 			// Clear drops the selection, so it is restored from Value after the list is rebuilt.
 			base.SelectedIndex = this.Items.IndexOf(this.Value.AsDouble);

@@ -75,11 +75,11 @@ namespace ValvoNia.Instrumentation.Standard
 			// Each digit cell is square at 1.5 × the font height. Example: font height 12 gives 18
 			// high, and 5 digits give 90 wide. Tenths are the rightmost cells within Digits.Count
 			// and add no width.
-			int num = (int)((double)base.Font.GetHeight() * 1.5);
-			int num2 = (int)((double)base.Font.GetHeight() * 1.5 * (double)this.Digits.Count);
+			int cellHeight = (int)((double)base.Font.GetHeight() * 1.5);
+			int totalWidth = (int)((double)base.Font.GetHeight() * 1.5 * (double)this.Digits.Count);
 			// Remembered so ManualSizeFixup can tell this control's own resize from a user's.
-			this.m_LastAutoSizeHeight = num;
-			return new Size(num2, num);
+			this.m_LastAutoSizeHeight = cellHeight;
+			return new Size(totalWidth, cellHeight);
 		}
 		public override void LoadingEnd()
 		{
@@ -100,14 +100,14 @@ namespace ValvoNia.Instrumentation.Standard
 			}
 			// This reverses CalculateAutoSize by scaling the font to the new height. Example: font
 			// size 9, Font.Height 12, innerHeight 36 gives 36 / 18 × 9 = 18.
-			float num = (float)innerHeight / (1.5f * (float)base.Font.Height) * base.Font.Size;
-			num = (float)Math.Round((double)num, 2);
+			float fontSize = (float)innerHeight / (1.5f * (float)base.Font.Height) * base.Font.Size;
+			fontSize = (float)Math.Round((double)fontSize, 2);
 			// Results of 1 point or less are ignored, and the font is left unchanged.
-			if (num > 1f)
+			if (fontSize > 1f)
 			{
 				// Only the font name is kept, and the style becomes Regular. Setting Font re-runs
 				// auto size through PropertyChangedHook.
-				base.Font = new Font(base.Font.Name, num, FontStyle.Regular);
+				base.Font = new Font(base.Font.Name, fontSize, FontStyle.Regular);
 				this.m_LastAutoSizeHeight = innerHeight;
 			}
 		}
@@ -217,45 +217,45 @@ namespace ValvoNia.Instrumentation.Standard
 				// Cells are laid out from the right edge, so the spare pixels from the integer
 				// cell width fall at the left. Example: width 93 with 5 digits gives 18-pixel
 				// cells and 3 pixels left over.
-				int num2 = p.Right - i * digitWidth;
-				p.Graphics.DrawLine(pen, num2, p.Top, num2, p.Bottom);
+				int x = p.Right - i * digitWidth;
+				p.Graphics.DrawLine(pen, x, p.Top, x, p.Bottom);
 			}
 		}
 		private void DrawBackground(PaintArgs p, int digitWidth)
 		{
-			iRectangle iRectangle = new iRectangle(p.DrawRectangle);
+			iRectangle backRect = new iRectangle(p.DrawRectangle);
 			// The digit background stops where the rightmost Tenths.Count cells begin, and those
 			// get their own background. A BackStyle other than Gradient or Flat draws nothing.
-			iRectangle.Width -= this.Tenths.Count * digitWidth;
+			backRect.Width -= this.Tenths.Count * digitWidth;
 			if (this.Digits.BackStyle == OdometerBackStyle.Gradient)
 			{
-				p.Graphics.DrawGradientRect(this.Digits.BackColor1, iColors.Darken1(this.Digits.BackColor2), iRectangle.Rectangle, true, true, true);
+				p.Graphics.DrawGradientRect(this.Digits.BackColor1, iColors.Darken1(this.Digits.BackColor2), backRect.Rectangle, true, true, true);
 			}
 			else if (this.Digits.BackStyle == OdometerBackStyle.Flat)
 			{
-				p.Graphics.FillRectangle(p.Graphics.Brush(this.Digits.BackColor1), iRectangle.Rectangle);
+				p.Graphics.FillRectangle(p.Graphics.Brush(this.Digits.BackColor1), backRect.Rectangle);
 			}
-			iRectangle.Rectangle = p.DrawRectangle;
+			backRect.Rectangle = p.DrawRectangle;
 			if (this.Tenths.Count <= 0)
 			{
 				return;
 			}
-			iRectangle.Left = iRectangle.Right - this.Tenths.Count * digitWidth;
-			iRectangle.Width = this.Tenths.Count * digitWidth;
+			backRect.Left = backRect.Right - this.Tenths.Count * digitWidth;
+			backRect.Width = this.Tenths.Count * digitWidth;
 			if (this.Tenths.BackStyle == OdometerBackStyle.Gradient)
 			{
-				p.Graphics.DrawGradientRect(this.Tenths.BackColor1, iColors.Darken1(this.Tenths.BackColor2), iRectangle.Rectangle, true, true, true);
+				p.Graphics.DrawGradientRect(this.Tenths.BackColor1, iColors.Darken1(this.Tenths.BackColor2), backRect.Rectangle, true, true, true);
 				return;
 			}
 			if (this.Tenths.BackStyle == OdometerBackStyle.Flat)
 			{
-				p.Graphics.FillRectangle(p.Graphics.Brush(this.Tenths.BackColor1), iRectangle.Rectangle);
+				p.Graphics.FillRectangle(p.Graphics.Brush(this.Tenths.BackColor1), backRect.Rectangle);
 			}
 		}
 		protected override void DoPaint(PaintArgs p)
 		{
-			// Nothing is drawn below one digit, which also keeps the division at 421 from dividing
-			// by zero.
+			// Nothing is drawn below one digit, which also keeps the division by Digits.Count
+			// below from dividing by zero.
 			if (this.Digits.Count < 1)
 			{
 				return;
@@ -263,56 +263,56 @@ namespace ValvoNia.Instrumentation.Standard
 			// Clipping cuts off the neighbouring digits that are drawn above and below each cell
 			// while it rolls.
 			p.Graphics.SetClip(p.DrawRectangle);
-			int num = p.Width / this.Digits.Count;
-			int height = p.Graphics.MeasureString("0", base.Font).Height;
+			int digitWidth = p.Width / this.Digits.Count;
+			int textHeight = p.Graphics.MeasureString("0", base.Font).Height;
 			// This is one roll step, the vertical distance between a digit and its neighbours.
 			// Example: height 18 and text height 14 give 9 + 7 = 16.
-			int num2 = p.Height / 2 + height / 2;
-			this.DrawBackground(p, num);
+			int stepHeight = p.Height / 2 + textHeight / 2;
+			this.DrawBackground(p, digitWidth);
 			p.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-			DrawStringFormat generic = DrawStringFormat.GenericDefault;
-			generic.Alignment = StringAlignment.Center;
-			generic.LineAlignment = StringAlignment.Center;
+			DrawStringFormat format = DrawStringFormat.GenericDefault;
+			format.Alignment = StringAlignment.Center;
+			format.LineAlignment = StringAlignment.Center;
 			// Scaling by 10^Tenths.Count puts the fractional digits into the integer. Example:
 			// 123.47 with one tenth gives 1234, padded to 01234 for 5 digits. The count wraps at
 			// 10^Digits.Count like a mechanical counter: a count of -5 shows 99995, one of 123456 23456.
 			double count = Math.Floor(this.Value.AsDouble * Math.Pow(10.0, (double)this.Tenths.Count));
 			double wrap = Math.Pow(10.0, (double)this.Digits.Count);
-			string text = ((long)(count - Math.Floor(count / wrap) * wrap)).ToString(CultureInfo.InvariantCulture);
-			while (text.Length < this.Digits.Count)
+			string digitsText = ((long)(count - Math.Floor(count / wrap) * wrap)).ToString(CultureInfo.InvariantCulture);
+			while (digitsText.Length < this.Digits.Count)
 			{
-				text = '0' + text;
+				digitsText = '0' + digitsText;
 			}
 			// The rightmost digit always rolls. Each digit to its left rolls only while every
 			// digit to its right is 9, like a mechanical carry. Example: for 1299 the two 9s and
 			// the 2 roll, and the 1 stays still.
-			bool flag = true;
-			// The shift of each rolling digit is this value times num2.
-			float num3 = (float)Math2.Fraction(this.Value.AsDouble * Math.Pow(10.0, (double)this.Tenths.Count));
+			bool rolling = true;
+			// The shift of each rolling digit is this value times stepHeight.
+			float rollFraction = (float)Math2.Fraction(this.Value.AsDouble * Math.Pow(10.0, (double)this.Tenths.Count));
 			for (int i = 0; i < this.Digits.Count; i++)
 			{
-				string text2 = text.Substring(text.Length - 1 - i, 1);
-				Rectangle rectangle = new Rectangle(p.Right - (i + 1) * num, p.Top, num, p.Height);
-				int digit = Convert.ToInt32(text2, CultureInfo.CurrentCulture);
-				string text3;
+				string digitText = digitsText.Substring(digitsText.Length - 1 - i, 1);
+				Rectangle rectangle = new Rectangle(p.Right - (i + 1) * digitWidth, p.Top, digitWidth, p.Height);
+				int digit = Convert.ToInt32(digitText, CultureInfo.CurrentCulture);
+				string nextDigitText;
 				// The digit drawn below is the next one up, wrapping from 9 to 0. The digit drawn
 				// above is the one below it in value, wrapping from 0 to 9.
 				if (digit == 9)
 				{
-					text3 = "0";
+					nextDigitText = "0";
 				}
 				else
 				{
-					text3 = Convert2.ToString(digit + 1);
+					nextDigitText = Convert2.ToString(digit + 1);
 				}
-				string text4;
+				string previousDigitText;
 				if (digit == 0)
 				{
-					text4 = "9";
+					previousDigitText = "9";
 				}
 				else
 				{
-					text4 = Convert2.ToString(digit - 1);
+					previousDigitText = Convert2.ToString(digit - 1);
 				}
 				Brush foreBrush;
 				// The rightmost Tenths.Count cells use the tenths color.
@@ -324,29 +324,29 @@ namespace ValvoNia.Instrumentation.Standard
 				{
 					foreBrush = p.Graphics.Brush(this.Tenths.ForeColor);
 				}
-				int num4;
-				if (flag)
+				int rollOffset;
+				if (rolling)
 				{
-					num4 = (int)((float)num2 * num3);
+					rollOffset = (int)((float)stepHeight * rollFraction);
 				}
 				else
 				{
-					num4 = 0;
+					rollOffset = 0;
 				}
 				if (digit != 9)
 				{
-					flag = false;
+					rolling = false;
 				}
-				rectangle.Offset(0, -num4);
-				p.Graphics.DrawString(text2, base.Font, foreBrush, rectangle, generic);
+				rectangle.Offset(0, -rollOffset);
+				p.Graphics.DrawString(digitText, base.Font, foreBrush, rectangle, format);
 				// The previous digit sits one step above the current one, and the next digit one
 				// step below it (+2 steps from there).
-				rectangle.Offset(0, -num2);
-				p.Graphics.DrawString(text4, base.Font, foreBrush, rectangle, generic);
-				rectangle.Offset(0, 2 * num2);
-				p.Graphics.DrawString(text3, base.Font, foreBrush, rectangle, generic);
+				rectangle.Offset(0, -stepHeight);
+				p.Graphics.DrawString(previousDigitText, base.Font, foreBrush, rectangle, format);
+				rectangle.Offset(0, 2 * stepHeight);
+				p.Graphics.DrawString(nextDigitText, base.Font, foreBrush, rectangle, format);
 			}
-			this.DrawDigitBorders(p, num);
+			this.DrawDigitBorders(p, digitWidth);
 		}
 	}
 }

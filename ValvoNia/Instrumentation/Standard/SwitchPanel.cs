@@ -20,7 +20,7 @@ namespace ValvoNia.Instrumentation.Standard
         private PointerSwitchPanel m_Pointer;
         private UIControlSwitchPanel m_UIControl;
         private ValueInteger m_Value;
-        private float m_AAngleDelta;
+        private float m_AngleDelta;
         private System.Drawing.Point m_PointerCenterPoint;
         private float m_MouseDownAngle;
 
@@ -101,22 +101,22 @@ namespace ValvoNia.Instrumentation.Standard
         /// </summary>
         private void ChangeIndex(int value)
         {
-            int num;
+            int maxIndex;
             if (this.Panel.PositionCount == 2)
             {
-                num = 1;
+                maxIndex = 1;
             }
             else
             {
-                num = 2;
+                maxIndex = 2;
             }
             if (value < 0)
             {
                 value = 0;
             }
-            if (value >= num)
+            if (value >= maxIndex)
             {
-                value = num;
+                value = maxIndex;
             }
             this.Value.AsInteger = value;
         }
@@ -127,28 +127,28 @@ namespace ValvoNia.Instrumentation.Standard
             var size = this.Panel.GetRequiredSize(p);
             // The knob area starts under the label rows and keeps a 1-pixel side inset. Its centre
             // is the pivot for both drawing and mouse angles.
-            var panelRect = new System.Drawing.Rectangle(p.Left + 1, p.Top + size.Height, p.Width - 2, p.Height - size.Height);
-            this.m_PointerCenterPoint = new System.Drawing.Point((panelRect.Left + panelRect.Right) / 2, (panelRect.Top + panelRect.Bottom) / 2);
+            var knobRect = new System.Drawing.Rectangle(p.Left + 1, p.Top + size.Height, p.Width - 2, p.Height - size.Height);
+            this.m_PointerCenterPoint = new System.Drawing.Point((knobRect.Left + knobRect.Right) / 2, (knobRect.Top + knobRect.Bottom) / 2);
             // Tilt of the outer positions from straight up: 90 minus the angle of the line from
             // the knob centre to the inner edge of the label column at the bottom of the label
             // area. If that line rises as much as it runs, the angle is 45 and the delta is 45.
             // The middle of three positions points straight up at 0.
-            this.m_AAngleDelta = 90f - ((float) Math2.ToAngle(Math.Atan2((double) (this.m_PointerCenterPoint.Y - size.Height), (double) (p.Width - this.Panel.ColWidth - this.m_PointerCenterPoint.X))));
+            this.m_AngleDelta = 90f - ((float) Math2.ToAngle(Math.Atan2((double) (this.m_PointerCenterPoint.Y - size.Height), (double) (p.Width - this.Panel.ColWidth - this.m_PointerCenterPoint.X))));
             float angle;
             if (this.Panel.PositionCount == 2)
             {
                 if (this.Value.AsInteger == 0)
                 {
-                    angle = -this.m_AAngleDelta;
+                    angle = -this.m_AngleDelta;
                 }
                 else
                 {
-                    angle = this.m_AAngleDelta;
+                    angle = this.m_AngleDelta;
                 }
             }
             else if (this.Value.AsInteger == 0)
             {
-                angle = -this.m_AAngleDelta;
+                angle = -this.m_AngleDelta;
             }
             else if (this.Value.AsInteger == 1)
             {
@@ -156,10 +156,10 @@ namespace ValvoNia.Instrumentation.Standard
             }
             else
             {
-                angle = this.m_AAngleDelta;
+                angle = this.m_AngleDelta;
             }
             ((ISwitchPanelPanel) this.Panel).Draw(p, this.Value.AsInteger);
-            ((IPointerSwitchPanel) this.Pointer).Draw(p, panelRect, angle, this.UIControl.FocusRectangleShow, base.IsDown);
+            ((IPointerSwitchPanel) this.Pointer).Draw(p, knobRect, angle, this.UIControl.FocusRectangleShow, base.IsDown);
         }
 
         private float GetMouseAngle(MouseEventArgs e)
@@ -194,37 +194,37 @@ namespace ValvoNia.Instrumentation.Standard
         {
             if (this.UIControl.KeyboardEnabled)
             {
-                var num = this.Value.AsInteger;
+                var newIndex = this.Value.AsInteger;
                 // Up and Right step up, Down and Left step down, and Home and PageDown go to 0.
                 // PageUp and End overshoot on purpose and rely on the clamp. Any other key leaves
                 // the value untouched.
                 if (e.KeyCode == Keys.PageUp)
                 {
-                    num += 2;
+                    newIndex += 2;
                 }
                 else if (e.KeyCode == Keys.Up)
                 {
-                    num++;
+                    newIndex++;
                 }
                 else if (e.KeyCode == Keys.Right)
                 {
-                    num++;
+                    newIndex++;
                 }
                 else if (e.KeyCode == Keys.PageDown)
                 {
-                    num = 0;
+                    newIndex = 0;
                 }
                 else if (e.KeyCode == Keys.Down)
                 {
-                    num--;
+                    newIndex--;
                 }
                 else if (e.KeyCode == Keys.Left)
                 {
-                    num--;
+                    newIndex--;
                 }
                 else if (e.KeyCode == Keys.Home)
                 {
-                    num = 0;
+                    newIndex = 0;
                 }
                 else
                 {
@@ -232,9 +232,9 @@ namespace ValvoNia.Instrumentation.Standard
                     {
                         return;
                     }
-                    num = 2;
+                    newIndex = 2;
                 }
-                this.ChangeIndex(num);
+                this.ChangeIndex(newIndex);
             }
         }
 
@@ -249,15 +249,13 @@ namespace ValvoNia.Instrumentation.Standard
             // three positions exist.
             if ((this.UIControl.MouseControlStyle == MouseControlStyleSwitchPanel.ClickLabel) || (this.UIControl.MouseControlStyle == MouseControlStyleSwitchPanel.All))
             {
-                var positionClickRect = this.Panel.PositionClickRect1;
-                if (positionClickRect.Contains(e.X, e.Y))
+                if (this.Panel.PositionClickRect1.Contains(e.X, e.Y))
                 {
                     this.Value.AsInteger = 0;
                 }
                 else
                 {
-                    positionClickRect = this.Panel.PositionClickRect2;
-                    if (positionClickRect.Contains(e.X, e.Y))
+                    if (this.Panel.PositionClickRect2.Contains(e.X, e.Y))
                     {
                         this.Value.AsInteger = 1;
                     }
@@ -277,16 +275,16 @@ namespace ValvoNia.Instrumentation.Standard
             if (base.IsMouseDown && (this.UIControl.MouseControlStyle != MouseControlStyleSwitchPanel.ClickLabel))
             {
                 var mouseAngle = this.GetMouseAngle(e);
-                var num2 = mouseAngle - this.m_MouseDownAngle;
+                var angleChange = mouseAngle - this.m_MouseDownAngle;
                 // Each 30-degree turn past the reference moves one position, and the reference is
                 // reset after every step. A long drag therefore steps once per 30 degrees and
                 // stops at the ends through the clamp.
-                if (num2 > 30f)
+                if (angleChange > 30f)
                 {
                     this.ChangeIndex(this.Value.AsInteger + 1);
                     this.m_MouseDownAngle = mouseAngle;
                 }
-                else if (num2 < -30f)
+                else if (angleChange < -30f)
                 {
                     this.ChangeIndex(this.Value.AsInteger - 1);
                     this.m_MouseDownAngle = mouseAngle;
@@ -303,17 +301,17 @@ namespace ValvoNia.Instrumentation.Standard
         {
             if (this.UIControl.MouseWheelEnabled)
             {
-                var num = this.Value.AsInteger;
+                var newIndex = this.Value.AsInteger;
                 // Any non-positive delta, zero included, steps down.
                 if (e.Delta > 0)
                 {
-                    num++;
+                    newIndex++;
                 }
                 else
                 {
-                    num--;
+                    newIndex--;
                 }
-                this.ChangeIndex(num);
+                this.ChangeIndex(newIndex);
             }
         }
 
@@ -365,16 +363,16 @@ namespace ValvoNia.Instrumentation.Standard
         /// the property X.
         /// </summary>
         private bool ShouldSerializePanel() => 
-            ((ISubClassBase) this.Panel).ShouldSerialize();
+            this.Panel.ShouldSerialize();
 
         private bool ShouldSerializePointer() => 
-            ((ISubClassBase) this.Pointer).ShouldSerialize();
+            this.Pointer.ShouldSerialize();
 
         private bool ShouldSerializeUIControl() => 
-            ((ISubClassBase) this.UIControl).ShouldSerialize();
+            this.UIControl.ShouldSerialize();
 
         private bool ShouldSerializeValue() => 
-            ((ISubClassBase) this.Value).ShouldSerialize();
+            this.Value.ShouldSerialize();
 
         protected override void SetDefaults()
         {
@@ -410,22 +408,22 @@ namespace ValvoNia.Instrumentation.Standard
 
         private void ResetPanel()
         {
-            ((ISubClassBase) this.Panel).ResetToDefault();
+            this.Panel.ResetToDefault();
         }
 
         private void ResetPointer()
         {
-            ((ISubClassBase) this.Pointer).ResetToDefault();
+            this.Pointer.ResetToDefault();
         }
 
         private void ResetUIControl()
         {
-            ((ISubClassBase) this.UIControl).ResetToDefault();
+            this.UIControl.ResetToDefault();
         }
 
         private void ResetValue()
         {
-            ((ISubClassBase) this.Value).ResetToDefault();
+            this.Value.ResetToDefault();
         }
 
         [Category("ValvoNia"), Description(""), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
