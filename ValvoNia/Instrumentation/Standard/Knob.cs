@@ -510,7 +510,6 @@ namespace ValvoNia.Instrumentation.Standard
 				if (base.IsMouseDown)
 				{
 					this.I_Range.ValueToAngle(this.ScaleDisplay.ValueClamped(this.ScaleRange.Min));
-					double offsetAngle = this.OffSwitch.OffsetAngle;
 					if (this.UIControl.MouseControlStyle == MouseControlStyleKnob.ClickToGoto)
 					{
 						this.Value.AsDouble = this.MouseToValue(e);
